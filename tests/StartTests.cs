@@ -50,7 +50,8 @@ namespace Galmevo.ShotPlusT.Tests
             using (var dialogs = new Dialogs(f => "OK"))
             {
                 RunMain("/postinstall");
-                Assert.Empty(dialogs.FormTypes);
+                Assert.Empty(dialogs.Seen);
+                Assert.DoesNotContain("frmSPSplash", dialogs.FormTypes);
             }
             Assert.True(Directory.Exists(templates));
             Assert.Contains(LogFile.Instance.SessionLines, l => l.Contains("PostInstall completed"));

@@ -385,7 +385,7 @@ namespace Galmevo.ShotPlusT
 
             AppUtils.SplashStatus = StrResources.stCheckAppUpdates;
 
-            Task.WaitAll(applicationUpdaterTask, launcherUpdaterTask);
+            Task.WaitAll(new[] { applicationUpdaterTask, launcherUpdaterTask }.Where(t => t != null).ToArray());
 
             if (launcherUpdaterTask?.Result == true)
             {

@@ -4,7 +4,7 @@ using Calnoza.WinForms;
 
 namespace Galmevo.SPReporting
 {
-    public static class Reporting
+    public static partial class Reporting
     {
         public static bool IsInitialized { get; private set; }
 

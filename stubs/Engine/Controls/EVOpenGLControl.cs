@@ -11,7 +11,7 @@ namespace Galmevo.EVLibrary
 {
     public enum EVGridMode { None, Dot, Line }
 
-    public class EVOpenGLControl : Control
+    public partial class EVOpenGLControl : Control
     {
         SPTBlast _Blast;
         SPTProject _Project;

@@ -336,6 +336,7 @@ namespace Galmevo.ShotPlusT
             UpdateTitle();
             UpdateFileMenu();
             UpdateEditMenu();
+            UpdateDockViews();
             _Project?.RefreshViews();
         }
 
@@ -354,6 +355,7 @@ namespace Galmevo.ShotPlusT
         private void frmMainForm_Load(object sender, EventArgs e)
         {
             _UIPrefs.RememberForm(UIPrefsFormResize.FillScreen);
+            ApplyBlastIQEnvironment();
             RefreshProjectViews();
         }
 

@@ -199,6 +199,7 @@ namespace Galmevo.ShotPlusT.Tests
             }
             Assert.Equal("Heading 3", Project(form).Blasts.Single().Name);
             Ui.Run(form.Hide);
+            AppUtils.UserData.SetValue("General/ShowProgramStartup", false);
         }
     }
 }

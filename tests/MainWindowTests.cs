@@ -15,9 +15,9 @@ namespace Galmevo.ShotPlusT.Tests
         /// <summary>The one main window of the test session, created as Launch creates it, with no project open.</summary>
         public static frmSPTMainForm Open()
         {
+            AppUtils.UserData.SetValue("General/ShowProgramStartup", false);
             if (_Form == null)
             {
-                AppUtils.UserData.SetValue("General/ShowProgramStartup", false);
                 _Form = Ui.Run(() =>
                 {
                     var form = new frmSPTMainForm();

@@ -165,6 +165,10 @@ namespace Galmevo.ShotPlusT.Tests
             using (new Dialogs(SetRow(StrResources.stName, "Drive North")))
                 MainWindow.Click(form, "Edit", "Project Properties");
             Assert.Equal("Drive North", Project(form).Name);
+            MainWindow.Click(form, "Edit", "Undo");
+            Assert.NotEqual("Drive North", Project(form).Name);
+            MainWindow.Click(form, "Edit", "Redo");
+            Assert.Equal("Drive North", Project(form).Name);
             using (new Dialogs(SetRow("Easting", "5120.5")))
                 MainWindow.Click(form, "Edit", "Project Coordinates");
             Assert.Equal("5120.5", Project(form).Properties["Coordinates/Easting"]);

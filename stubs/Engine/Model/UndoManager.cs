@@ -1,4 +1,5 @@
-// Stand-in for the design engine's undo manager: snapshot-based undo and redo of the project's blasts and holes.
+// Stand-in for the design engine's undo manager: snapshot-based undo and redo of the project's name, properties,
+// blasts and holes.
 // A step is recorded BEFORE a change (Record), undo restores that snapshot.
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,8 @@ namespace Galmevo.SPTunnels.Classes
         {
             public string Description;
             public List<XElement> Blasts;
+            public string Name;
+            public Dictionary<string, string> Properties;
         }
 
         readonly SPTProject _Project;
@@ -90,12 +93,22 @@ namespace Galmevo.SPTunnels.Classes
 
         Step Snapshot(string description)
         {
-            return new Step { Description = description ?? "", Blasts = _Project.Blasts.Select(b => ProjectFile.WriteBlast(b, true)).ToList() };
+            return new Step
+            {
+                Description = description ?? "",
+                Blasts = _Project.Blasts.Select(b => ProjectFile.WriteBlast(b, true)).ToList(),
+                Name = _Project.Name,
+                Properties = new Dictionary<string, string>(_Project.Properties)
+            };
         }
 
         /// <summary>Restores the blasts in place (the same blast objects by position), adding or removing blasts as needed.</summary>
         void Restore(Step step)
         {
+            _Project.Name = step.Name;
+            _Project.Properties.Clear();
+            foreach (var property in step.Properties)
+                _Project.Properties[property.Key] = property.Value;
             var blasts = _Project.Blasts;
             while (blasts.Count > step.Blasts.Count)
                 _Project.RemoveBlast(blasts[blasts.Count - 1]);

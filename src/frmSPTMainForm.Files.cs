@@ -311,6 +311,7 @@ namespace Galmevo.ShotPlusT
             mnuFileCloseProject.Enabled = project;
             mnuFileCloseBlast.Enabled = _Blast != null;
             mnuFileNewBlast.Enabled = project;
+            mnuPrintReports.Enabled = _Blast != null;
             mnuFileRecentFiles.Strings.Clear();
             foreach (var file in RecentFilesShown())
                 mnuFileRecentFiles.Strings.Add(file);

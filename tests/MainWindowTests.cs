@@ -16,7 +16,8 @@ namespace Galmevo.ShotPlusT.Tests
         public static frmSPTMainForm Open()
         {
             AppUtils.UserData.SetValue("General/ShowProgramStartup", false);
-            if (_Form == null)
+            // A test may end the window (update, licence revoked): the next one gets a new window.
+            if (_Form == null || _Form.IsDisposed)
             {
                 _Form = Ui.Run(() =>
                 {

@@ -38,6 +38,8 @@ namespace Galmevo.ShotPlusT.Tests
             }
             // No main window was created.
             Assert.Same(mainForm, Calnoza.WinForms.AppUtils.MainForm);
+            // The process would end here; the test session goes on without the splash.
+            Calnoza.WinForms.AppUtils.CloseSplashForm();
         }
 
         [Fact]

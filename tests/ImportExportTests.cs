@@ -225,8 +225,6 @@ namespace Galmevo.ShotPlusT.Tests
             var dialogs = Click(form, "", "OK", "File", "Print", "AlteVik Passport...");
             Assert.True(dialogs.SawText("Drilled length: 10 m"), string.Join("\n", dialogs.Seen));
             Assert.True(dialogs.SawText("1  Ø45  5 m  25 ms  ANFO"));
-            // The designer leaves Print Reports disabled until the program enables it.
-            Ui.Run(() => Private.Get<DevExpress.XtraBars.BarItem>(form, "mnuPrintReports").Enabled = true);
             dialogs = Click(form, "", "OK", "File", "Print", "Print Reports...");
             Assert.True(dialogs.SawText(StrResources.stPrintPlanTitle + ": Project: P"), string.Join("\n", dialogs.Seen));
         }

@@ -385,7 +385,7 @@ namespace Galmevo.ShotPlusT
 
             AppUtils.SplashStatus = StrResources.stCheckAppUpdates;
 
-            Task.WaitAll(new[] { applicationUpdaterTask, launcherUpdaterTask }.Where(t => t != null).ToArray());
+            Task.WaitAll(applicationUpdaterTask, launcherUpdaterTask);
 
             if (launcherUpdaterTask?.Result == true)
             {

@@ -56,6 +56,7 @@ namespace Galmevo.ShotPlusT
             if (!CheckSaveModified())
                 return;
             var project = SPTProject.NewProject(this);
+            project.Name = StrResources.stNewProject;
             var blast = project.AddBlast("Blast 1");
             project.IsDirty = false;
             SetProject(project, blast);
@@ -83,6 +84,7 @@ namespace Galmevo.ShotPlusT
             if (string.IsNullOrEmpty(fileName))
             {
                 openFileDialog1.Filter = StrResources.stShotplusTFilter;
+                openFileDialog1.Title = mnuFileOpen.Caption.TrimEnd('.');
                 openFileDialog1.DefaultExt = SPTProject.DefaultExtension;
                 openFileDialog1.FileName = "";
                 if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
@@ -123,7 +125,7 @@ namespace Galmevo.ShotPlusT
                 saveFileDialog1.Filter = StrResources.stShotplusSaveFilter;
                 saveFileDialog1.Title = StrResources.stSPTSaveCaption;
                 saveFileDialog1.DefaultExt = SPTProject.DefaultExtension;
-                saveFileDialog1.InitialDirectory = "";
+                saveFileDialog1.InitialDirectory = string.IsNullOrEmpty(fileName) ? "" : Path.GetDirectoryName(fileName);
                 saveFileDialog1.FileName = string.IsNullOrEmpty(fileName) ? _Project.Name : Path.GetFileName(fileName);
                 if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
                     return false;
@@ -191,9 +193,11 @@ namespace Galmevo.ShotPlusT
                 return;
             }
             string fileName = _Project.FileName;
+            string projectName = _Project.Name;
             bool dirty = _Project.IsDirty;
             if (WriteProject(templateFile))
                 ShowStatusMessage(StrResources.stFileSaved);
+            _Project.Name = projectName;
             _Project.FileName = fileName;
             _Project.IsDirty = dirty;
             UpdateTitle();

@@ -157,6 +157,51 @@ namespace Galmevo.ShotPlusT.Tests
         }
 
         [Fact]
+        public void NewProjectIsNamedAndKeepsItselfThroughTemplateAndSaveAsInItsFolder()
+        {
+            var form = MainWindow.Open();
+            MainWindow.Click(form, "File", "New", "Project");
+            Assert.Equal(StrResources.stNewProject, Project(form).Name);
+            MainWindow.Click(form, "File", "New", "Blast");
+            Assert.EndsWith(" - " + StrResources.stNewProject + " *", Ui.Run(() => form.Text));
+            var templates = AppUtils.GetAppDataSubfolder("Templates");
+            foreach (var name in new[] { "Kept 1.stt", "Kept 2.stt" })
+                File.Delete(Path.Combine(templates, name));
+            using (new Dialogs(f => "file:Kept 1.stt"))
+                MainWindow.Click(form, "File", "Save As Template...");
+            Assert.Equal(StrResources.stNewProject, Project(form).Name);
+            Assert.Equal("", Project(form).FileName);
+            Assert.True(Project(form).IsDirty);
+            Assert.EndsWith(StrResources.stNewProject + " *", Ui.Run(() => form.Text));
+
+            // Save As starts in the project's own folder, though the last dialog was in Templates.
+            var first = TempFile("first.stz");
+            var second = TempFile("second.stz");
+            using (new Dialogs(f => "file:" + first))
+                MainWindow.Click(form, "File", "Save As...");
+            using (new Dialogs(f => "file:Kept 2.stt"))
+                MainWindow.Click(form, "File", "Save As Template...");
+            using (new Dialogs(f => "file:second.stz"))
+                MainWindow.Click(form, "File", "Save As...");
+            Assert.Equal(second, Project(form).FileName);
+            Assert.True(File.Exists(second));
+        }
+
+        [Fact]
+        public void OpenDialogHasItsOwnTitleAfterAnImport()
+        {
+            var form = MainWindow.Open();
+            MainWindow.Click(form, "File", "New", "Project");
+            using (new Dialogs(f => "Cancel"))
+                MainWindow.Click(form, "File", "Import", "Legacy Design");
+            using (var dialogs = new Dialogs(f => "Cancel"))
+            {
+                MainWindow.Click(form, "File", "Open...");
+                Assert.StartsWith("Open:", dialogs.Seen.Single());
+            }
+        }
+
+        [Fact]
         public void DroppedProjectFileOpens()
         {
             var file = TempFile("dropped.stz");

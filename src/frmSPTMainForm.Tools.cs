@@ -26,11 +26,12 @@ namespace Galmevo.ShotPlusT
             return false;
         }
 
-        /// <summary>Makes a change of the blast's holes one undo step; returns the count the engine reports.</summary>
+        /// <summary>Makes a change of the blast's holes one undo step when a hole changed; returns the count the engine reports.</summary>
         int ChangeToolsHoles(string description, Func<int> change)
         {
-            _Project.UndoManager.Record(description);
-            int count = change();
+            int count = _Project.UndoManager.Record(description, change);
+            if (count == 0)
+                return 0;
             _Project.IsDirty = true;
             RefreshProjectViews();
             return count;
@@ -196,13 +197,13 @@ namespace Galmevo.ShotPlusT
         private void mnuToolsConvertDummyHolesToHoles_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ToolsHolesSelected(e.Item.Caption))
-                ChangeToolsHoles(e.Item.Caption, _Blast.ConvertDummyToHoles);
+                ShowHoleCountStatus(e.Item, ChangeToolsHoles(e.Item.Caption, _Blast.ConvertDummyToHoles));
         }
 
         private void mnuToolsConvertHolesToDummyHoles_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ToolsHolesSelected(e.Item.Caption))
-                ChangeToolsHoles(e.Item.Caption, _Blast.ConvertHolesToDummy);
+                ShowHoleCountStatus(e.Item, ChangeToolsHoles(e.Item.Caption, _Blast.ConvertHolesToDummy));
         }
 
         private void mnuToolsConvertCirclesToPolygons_ItemClick(object sender, ItemClickEventArgs e)
@@ -223,7 +224,7 @@ namespace Galmevo.ShotPlusT
             double ms;
             if (text == null || !double.TryParse(text, out ms))
                 return;
-            ChangeToolsHoles(caption, () => _Blast.AddSubtractTime(ms));
+            ShowHoleCountStatus(e.Item, ChangeToolsHoles(caption, () => _Blast.AddSubtractTime(ms)));
         }
 
         private void mnuToolsEBSAdjustIntervals_ItemClick(object sender, ItemClickEventArgs e)
@@ -253,7 +254,9 @@ namespace Galmevo.ShotPlusT
 
         private void mnuToolsEBSRemoveTiming_ItemClick(object sender, ItemClickEventArgs e)
         {
-            RemoveToolsTiming(StrResources.stRemoveEbsTiming, StrResources.stForceConfirm, StrResources.stRemoveTiming);
+            int count = RemoveToolsTiming(StrResources.stRemoveEbsTiming, StrResources.stForceConfirm, StrResources.stRemoveTiming);
+            if (count >= 0)
+                ShowHoleCountStatus(e.Item, count);
         }
 
         private void mnuToolsEBSOptions_ItemClick(object sender, ItemClickEventArgs e)
@@ -314,7 +317,9 @@ namespace Galmevo.ShotPlusT
 
         private void mnuToolsHolesRemoveTiming_ItemClick(object sender, ItemClickEventArgs e)
         {
-            RemoveToolsTiming(StrResources.stRemoveInholeInitiation, StrResources.stForceConfirm, StrResources.stRemoveTiming);
+            int count = RemoveToolsTiming(StrResources.stRemoveInholeInitiation, StrResources.stForceConfirm, StrResources.stRemoveTiming);
+            if (count >= 0)
+                ShowHoleCountStatus(e.Item, count);
         }
 
         private void mnuToolsHolesEditLoading_ItemClick(object sender, ItemClickEventArgs e)
@@ -364,13 +369,13 @@ namespace Galmevo.ShotPlusT
         private void mnuToolsHolesUseRomanNumerals_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ToolsHolesSelected(e.Item.Caption))
-                ChangeToolsHoles(e.Item.Caption, _Blast.UseRomanNumerals);
+                ShowHoleCountStatus(e.Item, ChangeToolsHoles(e.Item.Caption, _Blast.UseRomanNumerals));
         }
 
         private void mnuToolsHolesClearRomanNumerals_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ToolsHolesSelected(e.Item.Caption))
-                ChangeToolsHoles(e.Item.Caption, _Blast.ClearRomanNumerals);
+                ShowHoleCountStatus(e.Item, ChangeToolsHoles(e.Item.Caption, _Blast.ClearRomanNumerals));
         }
 
         private void mnuToolsHolesConvertAsDrilled_ItemClick(object sender, ItemClickEventArgs e)
@@ -394,10 +399,10 @@ namespace Galmevo.ShotPlusT
             if (e.Item == mnuLockHolesTool)
             {
                 if (ToolsHolesSelected(e.Item.Caption))
-                    ChangeToolsHoles(e.Item.Caption, _Blast.LockSelected);
+                    ShowHoleCountStatus(e.Item, ChangeToolsHoles(e.Item.Caption, _Blast.LockSelected));
             }
             else if (_Blast != null)
-                ChangeToolsHoles(e.Item.Caption, _Blast.UnlockAll);
+                ShowHoleCountStatus(e.Item, ChangeToolsHoles(e.Item.Caption, _Blast.UnlockAll));
         }
 
         private void mnuUngroupCutHoles_ItemClick(object sender, ItemClickEventArgs e)

@@ -136,7 +136,7 @@ namespace Galmevo.ShotPlusT.Tests
         {
             var form = MainWindow.Open();
             var blast = OpenTestBlast(form);
-            Select(blast, "1", "2");
+            Select(blast, "1", "2", "3");
             MainWindow.Click(form, "Tools", "Holes", "Empty");
             Assert.Empty(Get(blast, "1").Products);
             Assert.Empty(Get(blast, "2").Products);
@@ -225,9 +225,15 @@ namespace Galmevo.ShotPlusT.Tests
         {
             var form = MainWindow.Open();
             var blast = OpenTestBlast(form);
+            Select(blast, "1");
+            MainWindow.Click(form, "Tools", "Convert", "Dummy Holes To Holes");
+            Assert.Equal("Dummy Holes To Holes: 0 Holes", Status(form));
+            Assert.False(Project(form).UndoManager.CanUndo);
+            Assert.False(Project(form).IsDirty);
             Select(blast, "4");
             MainWindow.Click(form, "Tools", "Convert", "Dummy Holes To Holes");
             Assert.Equal(HoleType.Normal, Get(blast, "4").HoleType);
+            Assert.Equal("Dummy Holes To Holes: 1 Holes", Status(form));
             Select(blast, "1");
             MainWindow.Click(form, "Tools", "Convert", "Holes To Dummy Holes");
             var hole = Get(blast, "1");
@@ -238,16 +244,37 @@ namespace Galmevo.ShotPlusT.Tests
         }
 
         [Fact]
-        public void LockButtonLocksTheSelectionAndUnlockFreesEveryHole()
+        public void LockedHolesStayAsTheyAreUntilUnlockFreesEveryHole()
         {
             var form = MainWindow.Open();
             var blast = OpenTestBlast(form);
             Select(blast, "2", "3");
             Ui.Run(() => Private.Get<BarItem>(form, "mnuLockHolesTool").PerformClick());
             Assert.Equal(new[] { "2", "3" }, Ui.Run(() => blast.Holes.Where(h => h.Locked).Select(h => h.ID).ToArray()));
+            Assert.Equal("Lock Holes Tool: 2 Holes", Status(form));
             Assert.True(Project(form).IsDirty);
+            Select(blast, "1", "2", "3", "4");
+            MainWindow.Click(form, "Tools", "Holes", "Empty");
+            Assert.Equal("1 holes emptied.", Status(form));
+            using (Typing("10"))
+                MainWindow.Click(form, "Tools", "EBS", "Add Subtract Time");
+            Assert.Equal(110, Get(blast, "1").Delay);
+            Assert.Equal("Add Subtract Time: 1 Holes", Status(form));
+            using (new Dialogs(f => "Yes"))
+                MainWindow.Click(form, "Tools", "Holes", "Remove Inhole Initiation");
+            Assert.Equal("Remove Inhole Initiation: 1 Holes", Status(form));
+            MainWindow.Click(form, "Tools", "Convert", "Holes To Dummy Holes");
+            Assert.Equal("Holes To Dummy Holes: 1 Holes", Status(form));
+            MainWindow.Click(form, "Tools", "Holes", "Use Roman Numerals");
+            Assert.Equal(new[] { "I", "2", "3", "IV", "5" }, Ui.Run(() => blast.Holes.Select(h => h.ID).ToArray()));
+            var hole = Get(blast, "2");
+            Assert.Equal(new object[] { HoleType.Normal, "ANFO", 200.0 }, new object[] { hole.HoleType, hole.Products.Single(), hole.Delay });
             Ui.Run(() => Private.Get<BarItem>(form, "mnuUnlockHoles").PerformClick());
             Assert.DoesNotContain(Ui.Run(() => blast.Holes.ToList()), h => h.Locked);
+            Assert.Equal("Unlock Holes: 2 Holes", Status(form));
+            int steps = Project(form).UndoManager.UndoDescriptions.Count;
+            Ui.Run(() => Private.Get<BarItem>(form, "mnuUnlockHoles").PerformClick());
+            Assert.Equal(steps, Project(form).UndoManager.UndoDescriptions.Count);
         }
 
         [Fact]

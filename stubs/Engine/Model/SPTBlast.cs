@@ -52,6 +52,8 @@ namespace Galmevo.SPTunnels.Classes
 
         public IEnumerable<Hole> SelectedHoles { get { return Holes.Where(h => h.Selected); } }
         public int SelectedCount { get { return Holes.Count(h => h.Selected); } }
+        /// <summary>The selected holes the hole commands may change: locked holes stay as they are.</summary>
+        IEnumerable<Hole> SelectedUnlockedHoles { get { return SelectedHoles.Where(h => !h.Locked); } }
 
         public override string ToString()
         {
@@ -134,7 +136,7 @@ namespace Galmevo.SPTunnels.Classes
         public int EmptySelected()
         {
             int n = 0;
-            foreach (var h in SelectedHoles)
+            foreach (var h in SelectedUnlockedHoles.Where(h => !h.IsEmpty))
             {
                 h.Products.Clear();
                 n++;
@@ -207,7 +209,7 @@ namespace Galmevo.SPTunnels.Classes
         public int ConvertDummyToHoles()
         {
             int n = 0;
-            foreach (var h in SelectedHoles.Where(h => h.HoleType == HoleType.Dummy))
+            foreach (var h in SelectedUnlockedHoles.Where(h => h.HoleType == HoleType.Dummy))
             {
                 h.HoleType = HoleType.Normal;
                 n++;
@@ -219,7 +221,7 @@ namespace Galmevo.SPTunnels.Classes
         public int ConvertHolesToDummy()
         {
             int n = 0;
-            foreach (var h in SelectedHoles.Where(h => h.HoleType != HoleType.Dummy))
+            foreach (var h in SelectedUnlockedHoles.Where(h => h.HoleType != HoleType.Dummy))
             {
                 h.HoleType = HoleType.Dummy;
                 h.Products.Clear();
@@ -233,7 +235,7 @@ namespace Galmevo.SPTunnels.Classes
         public int LockSelected()
         {
             int n = 0;
-            foreach (var h in SelectedHoles)
+            foreach (var h in SelectedUnlockedHoles)
             {
                 h.Locked = true;
                 n++;
@@ -256,7 +258,7 @@ namespace Galmevo.SPTunnels.Classes
         public int RemoveTiming()
         {
             int n = 0;
-            foreach (var h in SelectedHoles.Where(h => h.Delay.HasValue))
+            foreach (var h in SelectedUnlockedHoles.Where(h => h.Delay.HasValue))
             {
                 h.Delay = null;
                 n++;
@@ -268,7 +270,7 @@ namespace Galmevo.SPTunnels.Classes
         public int AddSubtractTime(double ms)
         {
             int n = 0;
-            foreach (var h in SelectedHoles.Where(h => h.Delay.HasValue))
+            foreach (var h in SelectedUnlockedHoles.Where(h => h.Delay.HasValue && Math.Max(0, h.Delay.Value + ms) != h.Delay.Value))
             {
                 h.Delay = Math.Max(0, h.Delay.Value + ms);
                 n++;
@@ -280,7 +282,7 @@ namespace Galmevo.SPTunnels.Classes
         public int UseRomanNumerals()
         {
             int n = 0;
-            foreach (var h in SelectedHoles)
+            foreach (var h in SelectedUnlockedHoles)
             {
                 int v;
                 if (int.TryParse(h.ID, out v) && v > 0 && v < 4000)
@@ -296,7 +298,7 @@ namespace Galmevo.SPTunnels.Classes
         public int ClearRomanNumerals()
         {
             int n = 0;
-            foreach (var h in SelectedHoles)
+            foreach (var h in SelectedUnlockedHoles)
             {
                 int v = FromRoman(h.ID);
                 if (v > 0)

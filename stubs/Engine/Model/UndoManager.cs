@@ -42,7 +42,22 @@ namespace Galmevo.SPTunnels.Classes
         /// <summary>Takes a snapshot of the blasts before a change; clears the redo steps.</summary>
         public void Record(string description)
         {
-            _Undo.Add(Snapshot(description));
+            Add(Snapshot(description));
+        }
+
+        /// <summary>Runs a change that returns the count it changed, and records the state before it only when that count is above 0.</summary>
+        public int Record(string description, Func<int> change)
+        {
+            var step = Snapshot(description);
+            int count = change();
+            if (count > 0)
+                Add(step);
+            return count;
+        }
+
+        void Add(Step step)
+        {
+            _Undo.Add(step);
             if (_Undo.Count > MaxSteps) _Undo.RemoveAt(0);
             _Redo.Clear();
             OnChanged();

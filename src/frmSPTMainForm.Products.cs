@@ -39,14 +39,12 @@ namespace Galmevo.ShotPlusT
             if (_Project == null || _Blast == null)
                 return;
             ApplyBlastIQEnvironment();
-            // The picker sets the project's site (SiteId, CosmosSettings) and takes that site's products.
+            // The picker sets the project's site (SiteId, CosmosSettings), takes that site's products and leaves the project on them.
             if (!frmPickCountrySite.Execute(this, _Blast))
             {
                 XtraMessageBox.Show(this, StrResources.stNoSiteSelected, StrResources.stSelectBlastIQSite, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // From now on the project's products come from the site, not from the country list.
-            _Project.UseCountryResources = false;
             _Project.IsDirty = true;
             RefreshProjectViews();
             ShowStatusMessage(mnuToolsProductsSetSite.Caption + ": " + _Project.CosmosSettings.SiteName);

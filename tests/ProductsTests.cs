@@ -143,11 +143,11 @@ namespace Galmevo.ShotPlusT.Tests
         }
 
         /// <summary>Answers the cloud's sign-in dialog as a user would; OK for the others.</summary>
-        static string SignInOr(Form f, string other = "OK")
+        static string SignInOr(Form f, string other = "OK", string user = "tester")
         {
             if (!(f is frmCosmosSignIn))
                 return other;
-            Dialogs.AllControls(f).First(c => c.Name == "txtUserName").Text = "tester";
+            Dialogs.AllControls(f).First(c => c.Name == "txtUserName").Text = user;
             return "Sign in";
         }
 
@@ -221,19 +221,20 @@ namespace Galmevo.ShotPlusT.Tests
         }
 
         [Fact]
-        public void SetSite_TakesTheProductsOfThePickedSite_AndCancelKeepsIt()
+        public void SetSiteAndCheckProducts_LeaveTheProjectOnThePickedSite_AndCancelKeepsIt()
         {
             File.WriteAllText(Path.Combine(ProductService.SitesFolder, "Site_" + SiteId + ".xml"), ProductsXml("Site name=\"Test North Mine\"", "1.3"));
             var project = NewProjectUsing(new string[0], "Emulite 150");
             Ui.Run(() => project.UseCountryResources = true);
-            using (var dialogs = new Dialogs(f =>
+            Func<Form, string> pickSite = f =>
             {
                 if (!(f is frmPickCountrySite))
-                    return "OK";
+                    return f is MessageBoxEnhForm ? StrResources.stSelectBlastIQSite : "OK";
                 var sites = (ListBox)Dialogs.AllControls(f).First(c => c.Name == "lstSites");
                 sites.SelectedItem = sites.Items.Cast<KeyValuePair<int, string>>().First(s => s.Key == SiteId);
                 return "OK";
-            }))
+            };
+            using (var dialogs = new Dialogs(pickSite))
                 MainWindow.Click(_Form, "Tools", "Products", "Set Site");
             Assert.Equal(SiteId, project.SiteId);
             Assert.Equal("Test North Mine", project.CosmosSettings.SiteName);
@@ -247,6 +248,12 @@ namespace Galmevo.ShotPlusT.Tests
                 Assert.True(dialogs.SawText(StrResources.stNoSiteSelected));
             }
             Assert.Equal(SiteId, project.SiteId);
+
+            Ui.Run(() => { project.UseCountryResources = true; project.Blasts[0].Holes[0].Products[0] = "Emulite 100"; });
+            using (var dialogs = new Dialogs(pickSite))
+                ClickUntil(dialogs, StrResources.stUpdateProducts7, "Tools", "Products", "Check Products");
+            Assert.False(project.UseCountryResources);
+            Assert.Equal("Emulite 150", project.Blasts[0].Holes[0].Products[0]);
         }
 
         [Fact]
@@ -295,24 +302,33 @@ namespace Galmevo.ShotPlusT.Tests
             var project = NewProjectUsing(new[] { "Emulite 150" }, "Emulite 150");
             MainWindow.Click(_Form, "File", "New", "Blast");
             using (var server = new LocalCloudServer())
-            using (var dialogs = new Dialogs(f => SignInOr(f, f is MessageBoxEnhForm ? "Tunnel B" : "OK")))
             {
-                server.Answers["/ncvib/projects"] = "Tunnel A\nTunnel B\n";
-                server.Answers["/ncvib/projects/Tunnel B/data"] = "Rock=Granite\n";
-                MainWindow.Click(_Form, "Tunnel Vibration", "Log In");
-                WaitFor(() => CosmosAuthenticator.Instance.IsSignedIn);
-                MainWindow.Click(_Form, "Tunnel Vibration", "Get Projects");
-                WaitFor(() => NcvibService.ProjectName == "Tunnel B");
-                ClickUntil(dialogs, StrResources.stNcvibSuccessUploadBlast, "Tunnel Vibration", "Upload Blast");
-                Assert.True(server.Got("POST /ncvib/projects/Tunnel B/blasts/Blast 2\n" + HoleTextFormat.Header));
-                ClickUntil(dialogs, StrResources.stNcvibSuccessUploadProject, "Tunnel Vibration", "Upload All Blasts");
-                Assert.True(server.Got("POST /ncvib/projects/Tunnel B/blasts/Blast 1\n" + HoleTextFormat.Header + "\n1,"));
-                ClickUntil(dialogs, StrResources.stNcvibSuccessDownloadProject, "Tunnel Vibration", "Download Project Data");
-                Assert.Equal("Granite", project.Properties["Rock"]);
-                Assert.True(project.IsDirty && project.UndoManager.CanUndo);
-                ClickUntil(dialogs, StrResources.stNcvibSuccessUploadProject, "Tunnel Vibration", "Upload Project Data");
-                Assert.True(server.Got("POST /ncvib/projects/Tunnel B/data\nRock=Granite"));
-                MainWindow.Click(_Form, "Tunnel Vibration", "Log Off");
+                // A server address with a path: sign-in and the tunnel vibration calls both keep it.
+                CosmosAuthenticator.Instance.ServerUrl += "cloud";
+                server.Answers["/cloud/ncvib/projects"] = "Tunnel A\nTunnel B\n";
+                server.Answers["/cloud/ncvib/projects/Tunnel B/data"] = "Rock=Granite\n";
+                using (var dialogs = new Dialogs(f => SignInOr(f, "OK", "")))
+                    ClickUntil(dialogs, CosmosAuthenticator.NoUserNameMessage, "Tunnel Vibration", "Log In");
+                Assert.False(CosmosAuthenticator.Instance.IsSignedIn);
+                Assert.False(server.Got("POST"));
+                using (var dialogs = new Dialogs(f => SignInOr(f, f is MessageBoxEnhForm ? "Tunnel B" : "OK")))
+                {
+                    MainWindow.Click(_Form, "Tunnel Vibration", "Log In");
+                    WaitFor(() => CosmosAuthenticator.Instance.IsSignedIn);
+                    Assert.True(server.Got("POST /cloud/signin"));
+                    MainWindow.Click(_Form, "Tunnel Vibration", "Get Projects");
+                    WaitFor(() => NcvibService.ProjectName == "Tunnel B");
+                    ClickUntil(dialogs, StrResources.stNcvibSuccessUploadBlast, "Tunnel Vibration", "Upload Blast");
+                    Assert.True(server.Got("POST /cloud/ncvib/projects/Tunnel B/blasts/Blast 2\n" + HoleTextFormat.Header));
+                    ClickUntil(dialogs, StrResources.stNcvibSuccessUploadProject, "Tunnel Vibration", "Upload All Blasts");
+                    Assert.True(server.Got("POST /cloud/ncvib/projects/Tunnel B/blasts/Blast 1\n" + HoleTextFormat.Header + "\n1,"));
+                    ClickUntil(dialogs, StrResources.stNcvibSuccessDownloadProject, "Tunnel Vibration", "Download Project Data");
+                    Assert.Equal("Granite", project.Properties["Rock"]);
+                    Assert.True(project.IsDirty && project.UndoManager.CanUndo);
+                    ClickUntil(dialogs, StrResources.stNcvibSuccessUploadProject, "Tunnel Vibration", "Upload Project Data");
+                    Assert.True(server.Got("POST /cloud/ncvib/projects/Tunnel B/data\nRock=Granite"));
+                    MainWindow.Click(_Form, "Tunnel Vibration", "Log Off");
+                }
             }
             Assert.False(CosmosAuthenticator.Instance.IsSignedIn);
             Assert.Null(NcvibService.ProjectName);

@@ -1,8 +1,8 @@
 // Stand-in for the cloud sign-in client (Cosmos.Authentication). No server address is
 // fixed: "Cosmos/ServerUrl" in AppUtils.UserData may point at a server on this machine (localhost); the service is
 // reachable only when that server answers. Sign-in asks for a user name and password and posts them to
-// <ServerUrl>/signin; any 2xx answer signs the user in for this session. The environment is kept in
-// "Cosmos/Environment".
+// <ServerUrl>/signin (the setting's own path kept); any 2xx answer signs the user in for this session. An empty user
+// name is refused before anything is sent. The environment is kept in "Cosmos/Environment".
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -48,6 +48,7 @@ namespace Cosmos.Authentication
         public const string EnvironmentKey = "Cosmos/Environment";
         public const string UserNameKey = "Cosmos/UserName";
         public const string NotAvailableMessage = "Sign-in service not available";
+        public const string NoUserNameMessage = "Sign-in refused: no user name";
 
         static readonly CosmosAuthenticator _Instance = new CosmosAuthenticator();
 
@@ -83,10 +84,11 @@ namespace Cosmos.Authentication
             }
         }
 
-        Uri LocalServer()
+        // The server "Cosmos/ServerUrl" names, ending in "/" so that service paths keep its own path; null when it is not on this machine.
+        public Uri LocalServer()
         {
             Uri uri;
-            if (!Uri.TryCreate(ServerUrl, UriKind.Absolute, out uri) || (uri.Scheme != "http" && uri.Scheme != "https"))
+            if (!Uri.TryCreate(ServerUrl.TrimEnd('/') + "/", UriKind.Absolute, out uri) || (uri.Scheme != "http" && uri.Scheme != "https"))
                 return null;
             if (!uri.IsLoopback)
             {
@@ -142,6 +144,8 @@ namespace Cosmos.Authentication
                 user = form.UserName;
                 password = form.Password;
             }
+            if (user == "")
+                return new LoginResult(LoginResultStatus.Failed, NoUserNameMessage);
 
             try
             {

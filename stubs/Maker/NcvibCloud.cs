@@ -79,8 +79,8 @@ namespace Galmevo.SPCosmos.Services
 
         static async Task<string> Send(HttpMethod method, string path, string body)
         {
-            Uri server;
-            if (!CosmosAuthenticator.Instance.IsSignedIn || !Uri.TryCreate(CosmosAuthenticator.Instance.ServerUrl.TrimEnd('/') + "/", UriKind.Absolute, out server))
+            var server = CosmosAuthenticator.Instance.LocalServer();
+            if (!CosmosAuthenticator.Instance.IsSignedIn || server == null)
                 return null;
             try
             {

@@ -1,5 +1,6 @@
 // Stand-in for the cloud site picker: lists the sites that have a product list file in ProductService.SitesFolder;
-// OK sets the project's site (SiteId, CosmosSettings.SiteName) and takes that site's products.
+// OK sets the project's site (SiteId, CosmosSettings.SiteName), takes that site's products and leaves the project on
+// them (not on the country products).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Galmevo.SPCommon.Cosmos;
@@ -50,6 +51,7 @@ namespace Galmevo.SPTunnels.Forms
                 CosmosProductMgr.RefreshProducts(blast, site.Key, site.Value, CountrySupport.CountryCode, products, errMsgs, ref count);
                 if (errMsgs.Count > 0)
                     frmListMappingProblems.Execute(owner, errMsgs);
+                blast.Project.UseCountryResources = false;
                 blast.Project.IsDirty = true;
                 return true;
             }

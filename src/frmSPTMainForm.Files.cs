@@ -362,6 +362,7 @@ namespace Galmevo.ShotPlusT
             _UIPrefs.RememberForm(UIPrefsFormResize.FillScreen);
             ApplyBlastIQEnvironment();
             RefreshProjectViews();
+            timerLicenceRevocation.Start();
         }
 
         private void frmMain_Shown(object sender, EventArgs e)

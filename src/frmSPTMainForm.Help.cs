@@ -129,7 +129,7 @@ namespace Galmevo.ShotPlusT
         {
             // The help file ships beside the program, not with this project: a missing one is said.
             string helpFile = helpProviderMain.HelpNamespace;
-            if (string.IsNullOrEmpty(helpFile) || !File.Exists(helpFile))
+            if (!File.Exists(helpFile))
             {
                 XtraMessageBox.Show(this, StrResources.stErrorOpeningFile + Environment.NewLine + helpFile,
                     string.Format(StrResources.stUserDocFormatStr, SPFeatures.AppDisplayName), MessageBoxButtons.OK, MessageBoxIcon.Error);

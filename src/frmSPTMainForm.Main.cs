@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using Adapa.WinForms;
+using Fis.Updater;
 using Galmevo.SPTunnels.Classes;
 
 namespace Galmevo.ShotPlusT
@@ -17,6 +19,10 @@ namespace Galmevo.ShotPlusT
         {
             InitializeComponent();
             _UIPrefs = new UserInterfacePrefsMgr(this);
+            // Escape reaches frmMainForm_KeyDown whichever control has the focus.
+            KeyPreview = true;
+            // Help > Contents opens the help file that ships beside the program.
+            helpProviderMain.HelpNamespace = Path.Combine(UpdateHelper.ProgramFolder, "ShotPlusT.chm");
         }
 
         /// <summary>Shows a message in the status bar for timerStatusMessage's interval.</summary>
@@ -52,6 +58,7 @@ namespace Galmevo.ShotPlusT
         public void Notify(object sender, string message)
         {
             SetStatusText(message);
+            ShowNotification(message);
         }
 
         public void SetProgress(int percent)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Adapa.WinForms;
 using DevExpress.XtraBars;
@@ -58,6 +59,16 @@ namespace Galmevo.ShotPlusT.Tests
                         row.Cells[1].Value = value;
                 return f is Galmevo.SPTunnels.Forms.frmEditValues ? "OK" : "Yes";
             };
+        }
+
+        /// <summary>Presses a key in the control, as Mono's display driver posts it (WM_KEYDOWN) to the control with the focus.</summary>
+        static void Press(Control control, Keys key)
+        {
+            var forms = typeof(Control).Assembly;
+            var msg = forms.GetType("System.Windows.Forms.Msg");
+            Ui.Run(() => forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
+                new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null).Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x100), (IntPtr)key, IntPtr.Zero }));
+            Ui.Settle();
         }
 
         /// <summary>Types a value into the live spin editor a status bar item shows, as a person does.</summary>
@@ -255,7 +266,14 @@ namespace Galmevo.ShotPlusT.Tests
         public void TargetRadiusShowsItsHintUntilTheTimerEnds()
         {
             var form = MainWindow.Open();
-            TypeInto(Ui.Run(() => Private.Get<DevExpress.XtraEditors.SpinEdit>(form, "spinTargetRadius")), 2.5m);
+            var popup = Private.Get<PopupControlContainer>(form, "popupControlTargetRadius");
+            var spin = Private.Get<DevExpress.XtraEditors.SpinEdit>(form, "spinTargetRadius");
+            // The drop-down of the status bar's button shows the whole editor.
+            Ui.Run(() => Dialogs.AllControls(form).OfType<StatusStrip>().SelectMany(s => s.Items.OfType<ToolStripSplitButton>())
+                .First(b => b.DropDownItems.OfType<ToolStripControlHost>().Any(h => h.Control == popup)).ShowDropDown());
+            Assert.True(Ui.Run(() => popup.Visible && popup.ClientRectangle.Contains(spin.Bounds) && spin.Height >= Dialogs.AllControls(spin).OfType<TextBox>().First().PreferredHeight));
+            Ui.Run(() => popup.HidePopup());
+            TypeInto(spin, 2.5m);
             Assert.Equal(2.5, AppUtils.UserData.asDouble("View/TargetRadius", 0));
             Assert.True(View(form).ShowTargetRadius);
             Assert.Equal(StrResources.stTargetRadiusHint + ": " + 2.5.ToString("f1"), Status(form));
@@ -268,7 +286,7 @@ namespace Galmevo.ShotPlusT.Tests
         public void NotificationButtonShowsTheWaitingMessagesOnce()
         {
             var form = MainWindow.Open();
-            Ui.Run(() => Private.Call(form, "ShowNotification", "Licence renewed"));
+            Ui.Run(() => ((Calnoza.WinForms.INotifyObserver)form).Notify(this, "Licence renewed"));
             Assert.True(Ui.Run(() => Private.Get<BarItem>(form, "barButtonNotification").Enabled));
             using (var dialogs = new Dialogs(f => "OK"))
             {
@@ -276,6 +294,38 @@ namespace Galmevo.ShotPlusT.Tests
                 Assert.True(dialogs.SawText("Licence renewed"));
             }
             Assert.False(Ui.Run(() => Private.Get<BarItem>(form, "barButtonNotification").Enabled));
+        }
+
+        [Fact]
+        public void EscapeInTheViewDropsTheSelection()
+        {
+            var form = OpenHoles(H("1"), H("2"));
+            Pick(form, "1", "2");
+            Ui.Run(() => View(form).Focus());
+            Press(View(form), Keys.Escape);
+            Assert.Empty(Selected(form));
+        }
+
+        [Fact]
+        public void RightClickInTheBarAreaShowsAndHidesAToolbar()
+        {
+            var form = MainWindow.Open();
+            var bar = Private.Get<Bar>(form, "barViewTools");
+            Ui.Run(() => bar.Visible = false); // as the first commit has it, whatever an earlier session left
+            Func<ToolStripMenuItem> item = () =>
+            {
+                var list = Dialogs.AllControls(form).OfType<BarDockControl>().First(d => d.Dock == DockStyle.Top).ContextMenuStrip;
+                list.Show(form, 10, 10);
+                return list.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "View Tools");
+            };
+            Assert.False(Ui.Run(() => item().Checked));
+            Ui.Run(() => item().PerformClick());
+            Assert.True(Ui.Run(() => bar.Strip.Visible && bar.Strip.Items.Cast<ToolStripItem>().Any(i => i.Text == "Lock Holes Tool" && i.Available)));
+            Assert.Contains("barViewTools=True", AppUtils.UserData.asString("Layout/Main", ""));
+            Ui.Run(() => item().PerformClick());
+            Assert.False(Ui.Run(() => bar.Visible || item().Checked));
+            Assert.False(Ui.Run(() => item().Owner.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Main Menu").Enabled));
+            Ui.Run(() => item().Owner.Hide());
         }
 
         [Fact]

@@ -243,7 +243,7 @@ namespace Galmevo.ShotPlusT.Tests
                 Assert.Contains("frmProgramStartup", dialogs.FormTypes);
             }
             Assert.Equal("Heading 3", Project(form).Blasts.Single().Name);
-            Ui.Run(form.Hide);
+            Ui.Run(form.Dispose);
             AppUtils.UserData.SetValue("General/ShowProgramStartup", false);
         }
     }

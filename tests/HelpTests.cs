@@ -56,13 +56,24 @@ namespace Galmevo.ShotPlusT.Tests
         }
 
         [Fact]
-        public void ContentsSaysTheHelpFileIsMissing()
+        public void ContentsOpensTheHelpFileBesideTheProgramOrNamesItsPath()
         {
             var form = MainWindow.Open();
+            var file = Path.Combine(UpdateHelper.ProgramFolder, "ShotPlusT.chm");
             using (var dialogs = new Dialogs(f => "OK"))
             {
                 MainWindow.Click(form, "Help", "Contents");
-                Assert.True(dialogs.SawText(S.stErrorOpeningFile), string.Join("\n", dialogs.Seen));
+                Assert.True(dialogs.SawText(S.stErrorOpeningFile) && dialogs.SawText(file), string.Join("\n", dialogs.Seen));
+                File.WriteAllText(file, "");
+                try
+                {
+                    MainWindow.Click(form, "Help", "Contents");
+                    Assert.Single(dialogs.Seen);
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
             }
         }
 

@@ -15,7 +15,8 @@ namespace Galmevo.ShotPlusT.Tests
         /// <summary>The one main window of the test session, created as Launch creates it, with no project open.</summary>
         public static frmSPTMainForm Open()
         {
-            AppUtils.UserData.SetValue("General/ShowProgramStartup", false);
+            // On the UI thread, whose start points the settings at the tests' own folder.
+            Ui.Run(() => AppUtils.UserData.SetValue("General/ShowProgramStartup", false));
             // A test may end the window (update, licence revoked): the next one gets a new window.
             if (_Form == null || _Form.IsDisposed)
             {
@@ -24,6 +25,8 @@ namespace Galmevo.ShotPlusT.Tests
                     var form = new frmSPTMainForm();
                     AppUtils.MainForm = form;
                     form.Show();
+                    // The tests keep this window longer than the licence revocation timer's minute.
+                    Private.Get<Timer>(form, "timerLicenceRevocation").Stop();
                     return form;
                 });
                 Ui.Settle();

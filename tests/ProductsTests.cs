@@ -288,9 +288,11 @@ namespace Galmevo.ShotPlusT.Tests
                 f.Show();
                 return f;
             });
+            // The timer started as the window loaded: its first tick, a minute on, ends the window.
             using (var dialogs = new Dialogs(f => "OK"))
             {
-                Ui.Run(() => Private.Call(second, "timerLicenceRevocation_Tick", null, EventArgs.Empty));
+                for (int i = 0; i < 90 && !Ui.Run(() => second.IsDisposed); i++)
+                    Thread.Sleep(1000);
                 Assert.True(dialogs.SawText(StrResources.stYourLicRevoked));
             }
             Assert.True(Ui.Run(() => second.IsDisposed));

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress XtraBars suite: a working replacement on plain WinForms.
 // This file: BarManager (builds each bar into a MenuStrip, StatusStrip or ToolStrip) and
-// BarDockControl (the docked strip area on each side of the form that holds them).
+// BarDockControl (the docked strip area on each side of the form that holds them). A right click in the bar
+// area lists the bars, a check item each, to show or hide them, as the real library does.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -36,6 +37,7 @@ namespace DevExpress.XtraBars
         Control form;
         bool initializing;
         bool built;
+        ContextMenuStrip toolbarsMenu;
 
         public BarManager()
         {
@@ -130,6 +132,7 @@ namespace DevExpress.XtraBars
                     var dc = DockControls[i];
                     if (dc.Dock == DockStyle.None || dc.Dock == DockStyle.Fill) dc.Dock = DefaultSides[Math.Min(i, 3)];
                     if (dc.Parent == null) form.Controls.Add(dc);
+                    dc.ContextMenuStrip = ToolbarsMenu;
                     dc.ClearBars();
                 }
                 foreach (var bar in Bars) BuildBar(bar);
@@ -137,6 +140,28 @@ namespace DevExpress.XtraBars
                 foreach (var dc in DockControls) dc.PerformLayout();
             }
             finally { form.ResumeLayout(true); }
+        }
+
+        // The list of the bars that a right click in the bar area shows; a bar that can't be closed is listed greyed.
+        ContextMenuStrip ToolbarsMenu
+        {
+            get
+            {
+                if (toolbarsMenu != null) return toolbarsMenu;
+                toolbarsMenu = new ContextMenuStrip();
+                toolbarsMenu.Opening += (s, e) =>
+                {
+                    toolbarsMenu.Items.Clear();
+                    foreach (var bar in Bars.Where(b => b != null))
+                    {
+                        var item = new ToolStripMenuItem(bar.Text ?? bar.BarName) { Checked = bar.Visible, Enabled = !bar.OptionsBar.DisableClose };
+                        item.Click += (sender, args) => bar.Visible = !bar.Visible;
+                        toolbarsMenu.Items.Add(item);
+                    }
+                    e.Cancel = toolbarsMenu.Items.Count == 0;
+                };
+                return toolbarsMenu;
+            }
         }
 
         BarDockControl FindDockControl(BarDockStyle style)
@@ -182,6 +207,7 @@ namespace DevExpress.XtraBars
             strip.Tag = bar;
             if (dc.Dock == DockStyle.Left || dc.Dock == DockStyle.Right) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
             strip.Visible = bar.Visible;
+            strip.ContextMenuStrip = ToolbarsMenu;
             BarItem.FillItems(strip.Items, bar.LinksPersistInfo, kind, this, () => RebuildBar(bar));
             bar.Strip = strip;
             dc.AddBar(bar, strip);
@@ -217,6 +243,7 @@ namespace DevExpress.XtraBars
         protected override void Dispose(bool disposing)
         {
             if (disposing && form != null) form.HandleCreated -= OnFormHandleCreated;
+            if (disposing) toolbarsMenu?.Dispose();
             base.Dispose(disposing);
         }
     }

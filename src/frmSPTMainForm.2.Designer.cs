@@ -372,6 +372,7 @@ namespace Galmevo.ShotPlusT
             ((DevExpress.XtraBars.BarItem)mnuToolsVoidCalculator).ImageOptions.DisabledImageIndex = 291;
             ((DevExpress.Utils.ImageCollectionImageOptions)((DevExpress.XtraBars.BarItem)mnuToolsVoidCalculator).ImageOptions).ImageIndex = ((int)(resources.GetObject("mnuToolsVoidCalculator.ImageOptions.ImageIndex")));
             ((DevExpress.XtraBars.BarItem)mnuToolsVoidCalculator).Name = "mnuToolsVoidCalculator";
+            ((DevExpress.XtraBars.BarItem)mnuToolsVoidCalculator).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(mnuToolsVoidCalculator_ItemClick);
             // 
             // mnuTools
             // 

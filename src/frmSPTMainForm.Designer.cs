@@ -252,6 +252,7 @@ namespace Galmevo.ShotPlusT {
             this.mnuFileExportDeckTable.Id = 381;
             this.mnuFileExportDeckTable.Name = "mnuFileExportDeckTable";
             this.mnuFileExportDeckTable.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInRuntime;
+            this.mnuFileExportDeckTable.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuFileExportDeckTable_ItemClick);
             resources.ApplyResources(this.mnuFileExportIredes, "mnuFileExportIredes");
             this.mnuFileExportIredes.CategoryGuid = new System.Guid("f88205d0-0d2d-4c3a-ba46-c8adce332118");
             this.mnuFileExportIredes.Id = 466;
@@ -462,6 +463,7 @@ namespace Galmevo.ShotPlusT {
             this.mnuEditBlastOutcomes.ImageOptions.DisabledImageIndex = 180;
             this.mnuEditBlastOutcomes.ImageOptions.ImageIndex = ((int)(resources.GetObject("mnuEditBlastOutcomes.ImageOptions.ImageIndex")));
             this.mnuEditBlastOutcomes.Name = "mnuEditBlastOutcomes";
+            this.mnuEditBlastOutcomes.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuEditBlastOutcomes_ItemClick);
             resources.ApplyResources(this.mnuEditSummaryBlock, "mnuEditSummaryBlock");
             this.mnuEditSummaryBlock.CategoryGuid = new System.Guid("fb02598f-bf06-45b4-9b78-4ec9e0722226");
             this.mnuEditSummaryBlock.Id = 323;

@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 using Galmevo.EVLibrary;
 using Galmevo.ShotPlusT.Properties;
 using Galmevo.SPTunnels.Classes;
+using Galmevo.SPTunnels.Formats;
 using Galmevo.SPTunnels.Forms;
 
 namespace Galmevo.ShotPlusT
@@ -21,6 +22,7 @@ namespace Galmevo.ShotPlusT
         const double ZOOM_STEP = 2;
         static readonly string[] CoordinateNames = { "Easting", "Northing", "Elevation", "Bearing" };
         static readonly string[] SummaryBlockNames = { "Title", "Author" };
+        static readonly string[] BlastOutcomeNames = { "Advance", "Overbreak", "Underbreak", "Fragmentation" };
         // The hole types the items "1" to "10" of View > Hole Types stand for (dummy holes have their own item).
         static readonly HoleType[] ViewHoleTypes = Enum.GetValues(typeof(HoleType)).Cast<HoleType>().Where(t => t != HoleType.Dummy).ToArray();
         // Tool buttons whose clicks other handlers serve.
@@ -431,11 +433,17 @@ namespace Galmevo.ShotPlusT
             ShowHoleCountStatus(mnuEditPaste, count);
         }
 
-        private void mnuEditCopyImage_ItemClick(object sender, ItemClickEventArgs e)
+        /// <summary>The view's picture as it is shown.</summary>
+        Bitmap ViewImage()
         {
             var image = new Bitmap(Math.Max(1, glControl1.Width), Math.Max(1, glControl1.Height));
             glControl1.DrawToBitmap(image, new Rectangle(Point.Empty, image.Size));
-            Clipboard.SetImage(image);
+            return image;
+        }
+
+        private void mnuEditCopyImage_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Clipboard.SetImage(ViewImage());
             ShowStatusMessage(mnuEditCopyImage.Caption);
         }
 
@@ -571,10 +579,20 @@ namespace Galmevo.ShotPlusT
                 EditDesignProperties(mnuEditSummaryBlock.Caption, _Blast.Properties, "Summary/", SummaryBlockNames);
         }
 
+        private void mnuEditBlastOutcomes_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (_Blast != null)
+                EditDesignProperties(mnuEditBlastOutcomes.Caption, _Blast.Properties, "Outcomes/", BlastOutcomeNames);
+        }
+
         private void mnuEditGradeLineObject_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The grade line follows the project line, which the design engine stand-in does not keep.
-            if (_Blast != null)
+            // The grade line follows the project line.
+            if (_Blast == null)
+                return;
+            if (SurveyFiles.HasTunnelLine(_Project))
+                RunEngineToolStandIn(mnuEditGradeLineObject.Caption);
+            else
                 XtraMessageBox.Show(this, StrResources.stNoProjectLineDefined, mnuEditGradeLineObject.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

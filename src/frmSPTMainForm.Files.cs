@@ -316,6 +316,7 @@ namespace Galmevo.ShotPlusT
             mnuFileCloseBlast.Enabled = _Blast != null;
             mnuFileNewBlast.Enabled = project;
             mnuPrintReports.Enabled = _Blast != null;
+            mnuFilePrintView.Enabled = _Blast != null;
             mnuFileRecentFiles.Strings.Clear();
             foreach (var file in RecentFilesShown())
                 mnuFileRecentFiles.Strings.Add(file);
@@ -438,11 +439,11 @@ namespace Galmevo.ShotPlusT
                 e.Cancel = true;
                 return;
             }
-            // Choosing the n-th step undoes it and every step after it.
+            // Choosing the n-th step undoes it and every step after it (named, as barManager1_ItemClick reads every name).
             var steps = _Project.UndoManager.UndoDescriptions;
             for (int i = 0; i < steps.Count; i++)
             {
-                var item = new BarButtonItem(barManager1, steps[i]) { Tag = i + 1 };
+                var item = new BarButtonItem(barManager1, steps[i]) { Name = "mnuEditUndoStep" + (i + 1), Tag = i + 1 };
                 item.ItemClick += (s, args) => UndoSteps((int)args.Item.Tag);
                 popupMenuUndoMenu.ItemLinks.Add(item);
             }

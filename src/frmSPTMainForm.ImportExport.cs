@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -199,6 +200,13 @@ namespace Galmevo.ShotPlusT
             ExportBlastFile(StrResources.stDXFExportCaption, StrResources.stDXFExportDXFFiles, f => CadFile.Export(_Blast.Holes, f), StrResources.stDXFExportResult);
         }
 
+        private void mnuFileExportDeckTable_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (_Blast == null)
+                return;
+            ExportBlastFile(StrResources.stExportDeckTableFile, StrResources.stCsvFiles, f => ChargeFiles.ExportDeckTable(_Blast.Holes, f), StrResources.stFileSaved);
+        }
+
         private void mnuFileExportQuantities_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (_Blast == null)
@@ -352,6 +360,26 @@ namespace Galmevo.ShotPlusT
             if (_Blast == null)
                 return;
             BlastReports.Show(this, mnuFilePrintAlteVikPassport.Caption.TrimEnd('.'), BlastReports.Report(_Project, _Blast, true));
+        }
+
+        private void mnuFilePrintView_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (_Blast == null)
+                return;
+            using (var image = ViewImage())
+            using (var document = new PrintDocument { DocumentName = _Blast.Name })
+            using (var preview = new PrintPreviewDialog { Document = document })
+            {
+                // The view's picture fills the page within its margins, keeping its proportions.
+                document.PrintPage += (s, args) =>
+                {
+                    var margins = args.MarginBounds;
+                    float scale = Math.Min((float)margins.Width / image.Width, (float)margins.Height / image.Height);
+                    args.Graphics.DrawImage(image, margins.X, margins.Y, image.Width * scale, image.Height * scale);
+                };
+                preview.ShowDialog(this);
+            }
+            ShowStatusMessage(mnuFilePrintView.Caption.TrimEnd('.'));
         }
 
         private void mnuPrintReports_ItemClick(object sender, ItemClickEventArgs e)

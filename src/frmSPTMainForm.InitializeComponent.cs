@@ -565,6 +565,7 @@ namespace Galmevo.ShotPlusT
             mnuFilePrintView.ImageOptions.ImageIndex = (int)resources.GetObject("mnuFilePrintView.ImageOptions.ImageIndex");
             mnuFilePrintView.ItemShortcut = new DevExpress.XtraBars.BarShortcut(Keys.P | Keys.Control);
             mnuFilePrintView.Name = "mnuFilePrintView";
+            mnuFilePrintView.ItemClick += mnuFilePrintView_ItemClick;
             //
             // mnuEditDelete
             //

@@ -128,6 +128,11 @@ namespace Galmevo.ShotPlusT
             RunEngineToolStandIn(e.Item.Caption);
         }
 
+        private void mnuToolsVoidCalculator_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            RunEngineToolStandIn(e.Item.Caption);
+        }
+
         #endregion
 
         private void mnuTools_Popup(object sender, EventArgs e)
@@ -266,7 +271,7 @@ namespace Galmevo.ShotPlusT
 
         private void mnuToolsTiesShowPalette_ItemClick(object sender, ItemClickEventArgs e)
         {
-            RunEngineToolStandIn(e.Item.Caption);
+            ShowDockPanel(dockISPalette);
         }
 
         private void mnuToolsTiesFlipTies_ItemClick(object sender, ItemClickEventArgs e)

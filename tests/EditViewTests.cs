@@ -210,7 +210,36 @@ namespace Galmevo.ShotPlusT.Tests
             {
                 MainWindow.Click(form, "Edit", "Grade Line Object");
                 Assert.True(dialogs.SawText(StrResources.stNoProjectLineDefined));
+                Ui.Run(() => Project(form).Properties["TunnelLine"] = "0,0,0;0,100,0");
+                MainWindow.Click(form, "Edit", "Grade Line Object");
+                Assert.True(dialogs.SawText(Galmevo.SPTunnels.Tools.EngineToolStandIn.NotRebuilt));
             }
+        }
+
+        [Fact]
+        public void BlastOutcomesAreSavedAndTheUndoListUndoesThePickedSteps()
+        {
+            var form = OpenHoles(H("1"));
+            using (new Dialogs(SetRow(StrResources.stName, "Round 7")))
+                MainWindow.Click(form, "Edit", "Blast Properties");
+            using (new Dialogs(SetRow("Title", "Face 1")))
+                MainWindow.Click(form, "Edit", "Summary Block");
+            using (new Dialogs(SetRow("Advance", "4.2")))
+                MainWindow.Click(form, "Edit", "Blast Outcomes");
+            Assert.Equal("Blast Outcomes", Project(form).UndoManager.UndoDescriptions.First());
+            MainWindow.Click(form, "File", "Save");
+            Assert.Equal("4.2", SPTProject.Open(Project(form).FileName, null).Blasts[0].Properties["Outcomes/Advance"]);
+            // The Undo button's list: its second entry undoes the last two steps, and only them.
+            Ui.Run(() =>
+            {
+                var undo = Dialogs.AllControls(form).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripSplitButton>()).First(b => b.Text == "Undo");
+                undo.ShowDropDown();
+                undo.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Available).ElementAt(1).PerformClick();
+            });
+            Assert.Equal("Round 7", Blast(form).Name);
+            Assert.DoesNotContain("Face 1", Blast(form).Properties.Values);
+            Assert.DoesNotContain("4.2", Blast(form).Properties.Values);
+            Assert.Single(Project(form).UndoManager.UndoDescriptions);
         }
 
         [Fact]

@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Galmevo.ShotPlusT.Properties;
 using Galmevo.SPTunnels.Classes;
@@ -227,6 +230,50 @@ namespace Galmevo.ShotPlusT.Tests
             Assert.True(dialogs.SawText("1  Ø45  5 m  25 ms  ANFO"));
             dialogs = Click(form, "", "OK", "File", "Print", "Print Reports...");
             Assert.True(dialogs.SawText(StrResources.stPrintPlanTitle + ": Project: P"), string.Join("\n", dialogs.Seen));
+        }
+
+        [Fact]
+        public void DeckTableListsEachHolesProductsInOrder()
+        {
+            var form = OpenWith(null, new[] { H("1", 0, 0, "ANFO", "Primer"), H("2", 1), H("3", 2, 0, "Emulsion") });
+            var dialogs = Click(form, F("d.csv"), "OK", "File", "Export", "Deck Table");
+            Assert.True(dialogs.SawText(StrResources.stExportDeckTableFile), string.Join("\n", dialogs.Seen));
+            Assert.Equal(new[] { "Hole,Deck,Product", "1,1,ANFO", "1,2,Primer", "3,1,Emulsion" }, File.ReadAllLines(F("d.csv")));
+        }
+
+        [Fact]
+        public void PrintViewPreviewsThePictureOfTheView()
+        {
+            var form = MainWindow.Open();
+            Assert.False(Ui.Run(() => MainWindow.Item(form, "File", "Print", "Print View...").Enabled));
+            form = OpenWith(null, new[] { H("1", 0) });
+            var page = new Bitmap(850, 1100);
+            var dialogs = new Dialogs(f =>
+            {
+                var preview = f as PrintPreviewDialog;
+                if (preview == null)
+                    return "OK";
+                // Mono's preview finds no printer: the page is drawn here as a printer would ask for it, then the preview closes.
+                var print = new PrintPageEventArgs(Graphics.FromImage(page), new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(preview.Document, new object[] { print });
+                var timer = new Timer { Interval = 300, Enabled = true };
+                timer.Tick += (s, e) =>
+                {
+                    if (Application.OpenForms.Cast<Form>().Any(o => o.GetType().Name == "MessageBoxForm"))
+                        return;
+                    timer.Dispose();
+                    preview.Close();
+                };
+                return null;
+            });
+            MainWindow.Click(form, "File", "Print", "Print View...");
+            dialogs.Dispose();
+            Assert.Contains("PrintPreviewDialog", dialogs.FormTypes);
+            // The view's picture fills the margins (its hole drawn dark on white); the page around them stays blank.
+            Assert.Equal(0, page.GetPixel(50, 50).A);
+            Assert.Equal(Color.White.ToArgb(), page.GetPixel(101, 101).ToArgb());
+            Assert.Contains(Enumerable.Range(100, 650).SelectMany(x => Enumerable.Range(100, 500).Select(y => page.GetPixel(x, y))), c => c.A == 255 && c.R < 128);
+            Assert.Equal("Print View", Status(form));
         }
 
         [Fact]

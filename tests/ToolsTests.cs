@@ -302,6 +302,23 @@ namespace Galmevo.ShotPlusT.Tests
         }
 
         [Fact]
+        public void VoidCalculatorGoesToTheEngineAndShowPaletteShowsItsPanel()
+        {
+            var form = MainWindow.Open();
+            OpenTestBlast(form);
+            using (var dialogs = new Dialogs(f => "OK"))
+            {
+                MainWindow.Click(form, "Calculations", "Void Calculator");
+                Assert.True(dialogs.SawText(EngineToolStandIn.NotRebuilt));
+            }
+            var palette = Private.Get<DevExpress.XtraBars.Docking.DockPanel>(form, "dockISPalette");
+            Assert.False(Ui.Run(() => palette.Visible));
+            MainWindow.Click(form, "Tools", "Ties", "Show Palette");
+            Assert.True(Ui.Run(() => palette.Visible));
+            Ui.Run(() => palette.Close());
+        }
+
+        [Fact]
         public void VibrationAnalysisRunsOnlyWhenConfirmed()
         {
             var form = MainWindow.Open();

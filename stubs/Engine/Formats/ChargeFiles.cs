@@ -1,6 +1,7 @@
-// Stand-in for the design engine's charge files: the MDCU charge file (charging unit) and the firing data files
-// (delays for the blasting machine, with the hole direction cosines and collars in the extended form), as plain CSV:
-// a header line, then one line per hole. The MDCU and firing data formats themselves are not rebuilt.
+// Stand-in for the design engine's charge files: the MDCU charge file (charging unit), the firing data files
+// (delays for the blasting machine, with the hole direction cosines and collars in the extended form) and the deck
+// table, as plain CSV: a header line, then one line per hole (per hole and deck in the deck table). The MDCU, firing
+// data and deck table formats themselves are not rebuilt.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -19,6 +20,14 @@ namespace Galmevo.SPTunnels.Formats
             File.WriteAllLines(fileName, new[] { "Hole,Diameter,Length,Products" }.Concat(holes.Select(h =>
                 string.Join(",", h.ID, Num(h.Diameter), Num(h.Collar.DistanceTo(h.Toe)), string.Join("+", h.Products)))));
             return holes.Count;
+        }
+
+        /// <summary>"Hole,Deck,Product": one line per deck, the hole's products bottom to top; returns the lines written.</summary>
+        public static int ExportDeckTable(IList<Hole> holes, string fileName)
+        {
+            var decks = holes.SelectMany(h => h.Products.Select((p, i) => string.Join(",", h.ID, i + 1, p))).ToList();
+            File.WriteAllLines(fileName, new[] { "Hole,Deck,Product" }.Concat(decks));
+            return decks.Count;
         }
 
         /// <summary>"Hole,Delay", with cosines ",CosX,CosY,CosZ" (collar to toe), extended also ",CollarX,CollarY,CollarZ,Length".</summary>

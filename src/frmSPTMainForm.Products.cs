@@ -122,12 +122,15 @@ namespace Galmevo.ShotPlusT
         {
             if (!CosmosLicenceMgr.Instance.IsLicenceRevoked())
                 return;
-            // Stopped first so no second tick asks again while the message is open.
+            // Stopped while the message is open, so no second tick asks again meanwhile.
             timerLicenceRevocation.Stop();
             AppUtils.LogWarning(StrResources.stActivationRevoked);
             XtraMessageBox.Show(this, StrResources.stYourLicRevoked, StrResources.stActivationRevoked, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            // Without a licence the program ends; the user may still save the project.
+            // Without a licence the program ends; the user may still save the project. A window still open (save
+            // cancelled, or a modal dialog open) keeps the check going, so the next tick asks again.
             Close();
+            if (!IsDisposed && Visible)
+                timerLicenceRevocation.Start();
         }
 
         #endregion

@@ -301,6 +301,11 @@ namespace Galmevo.ShotPlusT.Tests
             Ui.Run(() => Dialogs.AllControls(form).OfType<StatusStrip>().SelectMany(s => s.Items.OfType<ToolStripSplitButton>())
                 .First(b => b.DropDownItems.OfType<ToolStripControlHost>().Any(h => h.Control == popup)).ShowDropDown());
             Assert.True(Ui.Run(() => popup.Visible && popup.ClientRectangle.Contains(spin.Bounds) && spin.Height >= Dialogs.AllControls(spin).OfType<TextBox>().First().PreferredHeight));
+            var box = Ui.Run(() => Dialogs.AllControls(spin).OfType<TextBox>().First());
+            Ui.Run(() => { box.Focus(); box.SelectAll(); });
+            Press(box, Keys.D2);
+            Press(box, Keys.Enter);
+            Assert.Equal(2, AppUtils.UserData.asDouble("View/TargetRadius", 0));
             Ui.Run(() => popup.HidePopup());
             TypeInto(spin, 2.5m);
             Assert.Equal(2.5, AppUtils.UserData.asDouble("View/TargetRadius", 0));

@@ -288,12 +288,23 @@ namespace Galmevo.ShotPlusT.Tests
                 f.Show();
                 return f;
             });
-            // The timer started as the window loaded: its first tick, a minute on, ends the window.
-            using (var dialogs = new Dialogs(f => "OK"))
+            MainWindow.Click(second, "File", "New", "Project");
+            Ui.Run(() => Private.Get<SPTProject>(second, "_Project").IsDirty = true);
+            var timer = Private.Get<System.Windows.Forms.Timer>(second, "timerLicenceRevocation");
+            // The timer started as the window loaded: its first tick, a minute on, asks to save; Cancel keeps the
+            // window and the check, whose next tick asks again and ends the window.
+            string save = "Cancel";
+            using (var dialogs = new Dialogs(f => Dialogs.TextOf(f).Contains(StrResources.stWishToSave) ? save : "OK"))
             {
-                for (int i = 0; i < 90 && !Ui.Run(() => second.IsDisposed); i++)
+                for (int i = 0; i < 90 && !dialogs.SawText(StrResources.stWishToSave); i++)
                     Thread.Sleep(1000);
+                Ui.Settle();
                 Assert.True(dialogs.SawText(StrResources.stYourLicRevoked));
+                Assert.True(Ui.Run(() => timer.Enabled && !second.IsDisposed));
+                save = "No";
+                Ui.Run(() => timer.Interval = 1000);
+                for (int i = 0; i < 30 && !Ui.Run(() => second.IsDisposed); i++)
+                    Thread.Sleep(1000);
             }
             Assert.True(Ui.Run(() => second.IsDisposed));
         }

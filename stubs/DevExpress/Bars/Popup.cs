@@ -103,8 +103,20 @@ namespace DevExpress.XtraBars
                 Parent?.Controls.Remove(this);
                 Visible = true;
                 host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = Padding.Empty, Padding = Padding.Empty };
+                TakeKeys(this);
             }
             return host;
+        }
+
+        // Under Mono a key typed into a control whose top level is a drop-down, not a form, throws where the menu
+        // shortcuts are looked up (that top level is cast to Form): the controls in the container take each key as input.
+        static void TakeKeys(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                control.PreviewKeyDown += (s, e) => e.IsInputKey = true;
+                TakeKeys(control);
+            }
         }
 
         // Shows the container on its own at a screen point.

@@ -304,7 +304,7 @@ namespace Galmevo.ShotPlusT
           string path = null)
         {
             Task<bool> applicationUpdaterTask = null;
-            if (!noInternet && UpdateHelper.IsUpdaterPresent(null))
+            if (!noInternet && UpdateHelper.IsUpdaterPresent(path))
             {
                 string server;
                 int? port;
@@ -385,7 +385,7 @@ namespace Galmevo.ShotPlusT
 
             AppUtils.SplashStatus = StrResources.stCheckAppUpdates;
 
-            Task.WaitAll(applicationUpdaterTask, launcherUpdaterTask);
+            Task.WaitAll(new[] { applicationUpdaterTask, launcherUpdaterTask }.Where(t => t != null).ToArray());
 
             if (launcherUpdaterTask?.Result == true)
             {

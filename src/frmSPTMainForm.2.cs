@@ -44,8 +44,8 @@ namespace Galmevo.ShotPlusT
                 }
                 catch (Exception ex)
                 {
-                    string siteName = _Project.CosmosSettings.SiteName;
-                    string planName = _Project.CosmosSettings.PlanName;
+                    string siteName = _Project.CosmosSettings?.SiteName;
+                    string planName = _Project.CosmosSettings?.PlanName;
                     Cosmos.XApi.CosmosHandleException.HandleException(ex, true, "RefreshProucts", this, null, siteName, null, planName, false);
                     XtraMessageBox.Show(this, StrResources.stUnableToLogin, StrResources.stBlastIQUpdateProducts, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -117,9 +117,9 @@ namespace Galmevo.ShotPlusT
                                     XtraMessageBox.Show(this, sb.ToString(), StrResources.stCosmosProductValidation, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 if (errMsgs.Count == 0)
-                                    XtraMessageBox.Show(this, string.Format(StrResources.stCosmosProductImported2, productCount, errMsgs.Count, _Project.CosmosSettings.SiteName), StrResources.stCosmosProducts, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    XtraMessageBox.Show(this, string.Format(StrResources.stCosmosProductImported2, productCount, errMsgs.Count, fromSPEXSystemName), StrResources.stCosmosProducts, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 else
-                                    XtraMessageBox.Show(this, string.Format(StrResources.stCosmosProductImported, productCount, errMsgs.Count, _Project.CosmosSettings.SiteName), StrResources.stCosmosProducts, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    XtraMessageBox.Show(this, string.Format(StrResources.stCosmosProductImported, productCount, errMsgs.Count, fromSPEXSystemName), StrResources.stCosmosProducts, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                         }
                         // This runs after either branch, including when the cache save failed or

@@ -511,7 +511,7 @@ namespace Galmevo.ShotPlusT
             this.mnuTextTool.CategoryGuid = new System.Guid("d170e1af-4238-489e-84c4-4527405a949e");
             this.mnuTextTool.GroupIndex = 2;
             this.mnuTextTool.Id = 105;
-            this.mnuTextTool.ImageOptions.DisabledImageIndex = DOCK_PANEL_HEADER_HEIGHT;
+            this.mnuTextTool.ImageOptions.DisabledImageIndex = 46;
             this.mnuTextTool.ImageOptions.ImageIndex = ((int)(resources.GetObject("mnuTextTool.ImageOptions.ImageIndex")));
             this.mnuTextTool.Name = "mnuTextTool";
             this.mnuTextTool.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;

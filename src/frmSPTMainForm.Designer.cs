@@ -15,7 +15,7 @@ namespace Galmevo.ShotPlusT {
             resources.ApplyResources(this.mnuEditRedo, "mnuEditRedo");
             this.mnuEditRedo.CategoryGuid = new System.Guid("fb02598f-bf06-45b4-9b78-4ec9e0722226");
             this.mnuEditRedo.Enabled = false;
-            this.mnuEditRedo.Id = DOCK_PANEL_HEADER_HEIGHT;
+            this.mnuEditRedo.Id = 46;
             this.mnuEditRedo.ImageOptions.DisabledImageIndex = 58;
             this.mnuEditRedo.ImageOptions.ImageIndex = ((int)(resources.GetObject("mnuEditRedo.ImageOptions.ImageIndex")));
             this.mnuEditRedo.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Y | System.Windows.Forms.Keys.Control))));

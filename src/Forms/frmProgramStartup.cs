@@ -27,7 +27,7 @@ namespace Galmevo.ShotPlusT.Forms
         {
             // Returns a project path, "<new>" for a new project, or "" when the dialog is
             // cancelled or never shown.
-            frmProgramStartup frmStartup = new frmProgramStartup();
+            using frmProgramStartup frmStartup = new frmProgramStartup();
             if (help != null)
             {
                 help.SetHelpNavigator(frmStartup, HelpNavigator.KeywordIndex);
@@ -134,7 +134,7 @@ namespace Galmevo.ShotPlusT.Forms
         //-----------------------------------------------------------------------
         private void listBoxFiles_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (_SelectedFile != null)
+            if (!string.IsNullOrEmpty(_SelectedFile))
             {
                 DialogResult = DialogResult.OK;
             }

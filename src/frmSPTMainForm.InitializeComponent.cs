@@ -6,7 +6,7 @@ namespace Galmevo.ShotPlusT
     partial class frmSPTMainForm
     {
         /// <summary>
-        /// Creates every control and suspends layout before InitializeComponentPart2–7 continue the
+        /// Creates every control and suspends layout before the six parts it calls at its end continue the
         /// setup.
         /// </summary>
         private void InitializeComponent()
@@ -591,12 +591,12 @@ namespace Galmevo.ShotPlusT
             mnuEditUndo.ImageOptions.ImageIndex = (int)resources.GetObject("mnuEditUndo.ImageOptions.ImageIndex");
             mnuEditUndo.ItemShortcut = new DevExpress.XtraBars.BarShortcut(Keys.Z | Keys.Control);
             mnuEditUndo.Name = "mnuEditUndo";
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
-            InitializeComponentPart7();
+            InitializeFileEditMenus();
+            InitializeViewToolsMenus();
+            InitializeCloudHelpMenusStatusBar();
+            InitializeToolbarsDocking();
+            InitializeDockPanelsViewItems();
+            InitializeEditorsControlsForm();
         }
     }
 }

@@ -1,635 +1,82 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
+using System.IO;
 using Adapa.WinForms;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using Galmevo.CommonDesign.Controls;
+using Fis.Updater;
 using Galmevo.SPTunnels.Classes;
 
 namespace Galmevo.ShotPlusT
 {
-    /// <summary>
-    /// Represents the shotplus (tunnel) main form
-    /// </summary>
-    public partial class frmSPTMainForm : XtraForm, ISynchronizeInvoke, INotifyObserver, ISPTProjectMessageHandler,
-        IProgressStatusControl
+    public partial class frmSPTMainForm
     {
-        /// <summary>
-        /// Disabled image indexes here are positions in imageCollection1, e.g. 238 is
-        /// Print_Preview_disabled; reordering keys shifts them.
-        /// </summary>
-        private void InitializeComponentPart6() {
-            var resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSPTMainForm));
-            helpProviderMain.SetShowHelp(controlContainer3, (bool)resources.GetObject("controlContainer3.ShowHelp"));
-            resources.ApplyResources(ucFloatingWindowManager1, "ucFloatingWindowManager1");
-            ucFloatingWindowManager1.Name = "ucFloatingWindowManager1";
-            helpProviderMain.SetShowHelp(ucFloatingWindowManager1,
-                (bool)resources.GetObject("ucFloatingWindowManager1.ShowHelp"));
-            dockProjectManager.Appearance.BackColor = Color.FromArgb(235, 236, 239);
-            dockProjectManager.Appearance.Options.UseBackColor = true;
-            dockProjectManager.Controls.Add(controlContainer7);
-            dockProjectManager.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
-            dockProjectManager.ID = new Guid("6f7e95a6-5479-47ef-93e9-dfe49197de4a");
-            resources.ApplyResources(dockProjectManager, "dockProjectManager");
-            dockProjectManager.Name = "dockProjectManager";
-            dockProjectManager.OriginalSize = new Size(200, 200);
-            dockProjectManager.SavedDock = DevExpress.XtraBars.Docking.DockingStyle.Left;
-            dockProjectManager.SavedIndex = 0;
-            dockProjectManager.Visibility = DevExpress.XtraBars.Docking.DockVisibility.AutoHide;
-            controlContainer7.Controls.Add(ucProjectManager1);
-            resources.ApplyResources(controlContainer7, "controlContainer7");
-            controlContainer7.Name = "controlContainer7";
-            resources.ApplyResources(ucProjectManager1, "ucProjectManager1");
-            ucProjectManager1.Handler = null;
-            ucProjectManager1.Name = "ucProjectManager1";
-            ucProjectManager1.Project = null;
-            ucProjectManager1.ViewModes = null;
-            dockEBSHoleView.Controls.Add(controlContainer2);
-            dockEBSHoleView.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-            dockEBSHoleView.FloatSize = new Size(494, 183);
-            dockEBSHoleView.FloatVertical = true;
-            dockEBSHoleView.ID = new Guid("e478d8fd-92e3-4cb3-88a2-981855e45c5c");
-            resources.ApplyResources(dockEBSHoleView, "dockEBSHoleView");
-            dockEBSHoleView.Name = "dockEBSHoleView";
-            dockEBSHoleView.Options.AllowDockFill = false;
-            dockEBSHoleView.Options.ShowMaximizeButton = false;
-            dockEBSHoleView.OriginalSize = new Size(308, 110);
-            dockEBSHoleView.SavedDock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-            dockEBSHoleView.SavedIndex = 0;
-            dockEBSHoleView.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
-            controlContainer2.Controls.Add(loadingChart1);
-            resources.ApplyResources(controlContainer2, "controlContainer2");
-            controlContainer2.Name = "controlContainer2";
-            loadingChart1.DepthPosition = LoadDiaShowPosition.Right;
-            resources.ApplyResources(loadingChart1, "loadingChart1");
-            loadingChart1.ExplDataPosition = LoadDiaShowPosition.Left;
-            loadingChart1.HoleID = null;
-            loadingChart1.InterceptPosition = LoadDiaShowPosition.Left;
-            loadingChart1.ISDataPosition = LoadDiaShowPosition.Right;
-            loadingChart1.Loading = null;
-            loadingChart1.Name = "loadingChart1";
-            loadingChart1.Printing = false;
-            loadingChart1.Reporting = false;
-            loadingChart1.RLPosition = LoadDiaShowPosition.Left;
-            loadingChart1.SelectedHorizon = 0;
-            loadingChart1.ShowActual = false;
-            loadingChart1.ShowDiameter = false;
-            loadingChart1.ShowExpl = true;
-            loadingChart1.ShowGrade = false;
-            loadingChart1.ShowHoleID = true;
-            loadingChart1.ShowInferredValues = false;
-            loadingChart1.ShowIS = true;
-            loadingChart1.ShowPF = true;
-            loadingChart1.ShowWater = false;
-            loadingChart1.WaterAmt = 0;
-            dockISPalette.Controls.Add(controlContainer4);
-            dockISPalette.Dock = DevExpress.XtraBars.Docking.DockingStyle.Top;
-            dockISPalette.FloatSize = new Size(60, 70);
-            dockISPalette.ID = new Guid("346b2cf5-c373-4f18-ad19-9f2118b1835a");
-            resources.ApplyResources(dockISPalette, "dockISPalette");
-            dockISPalette.Name = "dockISPalette";
-            dockISPalette.OriginalSize = new Size(86, 124);
-            dockISPalette.SavedDock = DevExpress.XtraBars.Docking.DockingStyle.Top;
-            dockISPalette.SavedIndex = 0;
-            helpProviderMain.SetShowHelp(dockISPalette, (bool)resources.GetObject("dockISPalette.ShowHelp"));
-            dockISPalette.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
-            dockISPalette.DockChanged += dockISPalette_DockChanged;
-            controlContainer4.Controls.Add(ucISPalette1);
-            resources.ApplyResources(controlContainer4, "controlContainer4");
-            controlContainer4.Name = "controlContainer4";
-            helpProviderMain.SetShowHelp(controlContainer4, (bool)resources.GetObject("controlContainer4.ShowHelp"));
-            ucISPalette1.AutoConnect = false;
-            resources.ApplyResources(ucISPalette1, "ucISPalette1");
-            ucISPalette1.MultiConnect = false;
-            ucISPalette1.Name = "ucISPalette1";
-            helpProviderMain.SetShowHelp(ucISPalette1, (bool)resources.GetObject("ucISPalette1.ShowHelp"));
-            ucISPalette1.VerticalMode = false;
-            dockEBSControls.Controls.Add(controlContainer6);
-            dockEBSControls.Dock = DevExpress.XtraBars.Docking.DockingStyle.Top;
-            dockEBSControls.FloatSize = new Size(871, 120);
-            dockEBSControls.FloatVertical = true;
-            dockEBSControls.ID = new Guid("a6ae99b9-fd32-4b3e-8975-1038d491784d");
-            resources.ApplyResources(dockEBSControls, "dockEBSControls");
-            dockEBSControls.Name = "dockEBSControls";
-            dockEBSControls.Options.AllowDockLeft = false;
-            dockEBSControls.Options.AllowDockRight = false;
-            dockEBSControls.OriginalSize = new Size(200, 96);
-            dockEBSControls.SavedDock = DevExpress.XtraBars.Docking.DockingStyle.Top;
-            dockEBSControls.SavedIndex = 0;
-            dockEBSControls.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
-            controlContainer6.Controls.Add(ucEBSTool1);
-            resources.ApplyResources(controlContainer6, "controlContainer6");
-            controlContainer6.Name = "controlContainer6";
-            controlContainer6.VisibleChanged += controlContainer6_VisibleChanged;
-            ucEBSTool1.DisplayHoleView = false;
-            resources.ApplyResources(ucEBSTool1, "ucEBSTool1");
-            ucEBSTool1.Name = "ucEBSTool1";
-            resources.ApplyResources(imageCollection1, "imageCollection1");
-            imageCollection1.ImageStream =
-                (DevExpress.Utils.ImageCollectionStreamer)resources.GetObject("imageCollection1.ImageStream");
-            imageCollection1.Images.SetKeyName(0, "OR2746_icons_layers.png");
-            imageCollection1.Images.SetKeyName(1, "OR2746_icons_pointer.png");
-            imageCollection1.Images.SetKeyName(2, "OR2746_icons_cancel.png");
-            imageCollection1.Images.SetKeyName(3, "OR2746_icons_save.png");
-            imageCollection1.Images.SetKeyName(4, "OR2746_icons_new.png");
-            imageCollection1.Images.SetKeyName(5, "OR2746_icons_new_disabled.png");
-            imageCollection1.Images.SetKeyName(6, "OR2746_icons_save_disabled.png");
-            imageCollection1.Images.SetKeyName(7, "OR2746_icons_cancel_disabled.png");
-            imageCollection1.Images.SetKeyName(8, "OR2746_icons_pointer_disabled.png");
-            imageCollection1.Images.SetKeyName(9, "OR2746_icons_layers_disabled.png");
-            imageCollection1.Images.SetKeyName(10, "OR2746_Icons_freeze.png");
-            imageCollection1.Images.SetKeyName(11, "OR2746_Icons_hash.png");
-            imageCollection1.Images.SetKeyName(12, "OR2746_Icons_eye.png");
-            imageCollection1.Images.SetKeyName(13, "OR2746_Icons_lock.png");
-            imageCollection1.Images.SetKeyName(14, "OR2746_Icons_TX.png");
-            imageCollection1.Images.SetKeyName(15, "OR2746_icons_ZoomSelected.png");
-            imageCollection1.Images.SetKeyName(16, "OR2746_icons_ZoomSelected_disabled.png");
-            imageCollection1.Images.SetKeyName(17, "OR2746_icons_Undo_disabled.png");
-            imageCollection1.Images.SetKeyName(18, "OR2746_icons_Undo.png");
-            imageCollection1.Images.SetKeyName(19, "OR2746_icons_ZoomArea.png");
-            imageCollection1.Images.SetKeyName(20, "OR2746_icons_ZoomArea_disabled.png");
-            imageCollection1.Images.SetKeyName(21, "OR2746_icons_ZoomLast.png");
-            imageCollection1.Images.SetKeyName(22, "OR2746_icons_ZoomLast_disabled.png");
-            imageCollection1.Images.SetKeyName(23, "OR2746_icons_Hand.png");
-            imageCollection1.Images.SetKeyName(24, "OR2746_icons_Hand_disabled.png");
-            imageCollection1.Images.SetKeyName(25, "OR2746_icons_Cut.png");
-            imageCollection1.Images.SetKeyName(26, "OR2746_icons_Cut_disabled.png");
-            imageCollection1.Images.SetKeyName(27, "OR2746_icons_Print.png");
-            imageCollection1.Images.SetKeyName(28, "OR2746_icons_Print_disabled.png");
-            imageCollection1.Images.SetKeyName(29, "OR2746_icons_Reports.png");
-            imageCollection1.Images.SetKeyName(30, "OR2746_icons_Reports_disabled.png");
-            imageCollection1.Images.SetKeyName(31, "OR2746_icons_Delete.png");
-            imageCollection1.Images.SetKeyName(32, "OR2746_icons_Delete_disabled.png");
-            imageCollection1.Images.SetKeyName(33, "OR2746_icons_ZoomIn.png");
-            imageCollection1.Images.SetKeyName(34, "OR2746_icons_ZoomIn_disabled.png");
-            imageCollection1.Images.SetKeyName(35, "OR2746_icons_ZoomOut.png");
-            imageCollection1.Images.SetKeyName(36, "OR2746_icons_ZoomOut_disabled.png");
-            imageCollection1.Images.SetKeyName(37, "OR2746_icons_Copy.png");
-            imageCollection1.Images.SetKeyName(38, "OR2746_icons_Copy_disabled.png");
-            imageCollection1.Images.SetKeyName(39, "OR2746_icons_RotateNorth.png");
-            imageCollection1.Images.SetKeyName(40, "OR2746_icons_RotateNorth_disabled.png");
-            imageCollection1.Images.SetKeyName(41, "OR2746_icons_Rotate3D.png");
-            imageCollection1.Images.SetKeyName(42, "OR2746_icons_Rotate3D_disabled.png");
-            imageCollection1.Images.SetKeyName(43, "OR2746_icons_Point.png");
-            imageCollection1.Images.SetKeyName(44, "OR2746_icons_Point_disabled.png");
-            imageCollection1.Images.SetKeyName(45, "OR2746_icons_Type.png");
-            imageCollection1.Images.SetKeyName(46, "OR2746_icons_Type_disabled.png");
-            imageCollection1.Images.SetKeyName(47, "OR2746_icons_Line.png");
-            imageCollection1.Images.SetKeyName(48, "OR2746_icons_Line_disabled.png");
-            imageCollection1.Images.SetKeyName(49, "OR2746_icons_Accept.png");
-            imageCollection1.Images.SetKeyName(50, "OR2746_icons_Accept_disabled.png");
-            imageCollection1.Images.SetKeyName(51, "OR2746_icons_Paste.png");
-            imageCollection1.Images.SetKeyName(52, "OR2746_icons_Paste_disabled.png");
-            imageCollection1.Images.SetKeyName(53, "OR2746_icons_Open.png");
-            imageCollection1.Images.SetKeyName(54, "OR2746_icons_Open_disabled.png");
-            imageCollection1.Images.SetKeyName(55, "OR2746_icons_Search.png");
-            imageCollection1.Images.SetKeyName(56, "OR2746_icons_Search_disabled.png");
-            imageCollection1.Images.SetKeyName(57, "OR2746_icons_Redo.png");
-            imageCollection1.Images.SetKeyName(58, "OR2746_icons_Redo_disabled.png");
-            imageCollection1.Images.SetKeyName(59, "OR2746_icons_Unlock.png");
-            imageCollection1.Images.SetKeyName(60, "OR2746_icons_Hole.png");
-            imageCollection1.Images.SetKeyName(61, "OR2746_icons_Measure.png");
-            imageCollection1.Images.SetKeyName(62, "OR2746_icons_Polygon.png");
-            imageCollection1.Images.SetKeyName(63, "OR2746_icons_Polygon_disabled.png");
-            imageCollection1.Images.SetKeyName(64, "OR2746_icons_Measure_disabled.png");
-            imageCollection1.Images.SetKeyName(65, "OR2746_icons_HoleTag_disabled.png");
-            imageCollection1.Images.SetKeyName(66, "OR2746_icons_LeadIn_disabled.png");
-            imageCollection1.Images.SetKeyName(67, "OR2746_icons_Hole_disabled.png");
-            imageCollection1.Images.SetKeyName(68, "OR2746_icons_Unlock_disabled.png");
-            imageCollection1.Images.SetKeyName(69, "OR2746_icons_Lock_disabled.png");
-            imageCollection1.Images.SetKeyName(70, "OR2746_icons_LeadIn.png");
-            imageCollection1.Images.SetKeyName(71, "OR2746_icons_HoleTag.png");
-            imageCollection1.Images.SetKeyName(72, "OR2746_icons_Rotate-view_disabled.png");
-            imageCollection1.Images.SetKeyName(73, "OR2746_icons_Rotate-view.png");
-            imageCollection1.Images.SetKeyName(74, "OR2746_icons_Dummypoint-tool.png");
-            imageCollection1.Images.SetKeyName(75, "OR2746_icons_Dummypoint-tool_disabled.png");
-            imageCollection1.Images.SetKeyName(76, "OR2746_icons_Tie-tool.png");
-            imageCollection1.Images.SetKeyName(77, "OR2746_icons_Tie-tool_disabled.png");
-            imageCollection1.Images.SetKeyName(78, "OR2746_icons_Row-tool.png");
-            imageCollection1.Images.SetKeyName(79, "OR2746_icons_Row-tool_disabled.png");
-            imageCollection1.Images.SetKeyName(80, "OR2746_icons_Pattern-tool.png");
-            imageCollection1.Images.SetKeyName(81, "OR2746_icons_Pattern-tool_disabled.png");
-            imageCollection1.Images.SetKeyName(82, "OR2746_icons_Arrow.png");
-            imageCollection1.Images.SetKeyName(83, "OR2746_icons_Arrow_disabled.png");
-            imageCollection1.Images.SetKeyName(84, "OR2746_icons_Circle.png");
-            imageCollection1.Images.SetKeyName(85, "OR2746_icons_Circle_disabled.png");
-            imageCollection1.Images.SetKeyName(86, "OR2746_icons_Dimension.png");
-            imageCollection1.Images.SetKeyName(87, "OR2746_icons_Dimension_disabled.png");
-            imageCollection1.Images.SetKeyName(88, "OR2746_Icons_EBSholetimingtool.png");
-            imageCollection1.Images.SetKeyName(89, "OR2746_Icons_EBSholetimingtool_disabled.png");
-            imageCollection1.Images.SetKeyName(90, "OR2746_Icons_EBSaddsubtime.png");
-            imageCollection1.Images.SetKeyName(91, "OR2746_Icons_EBSaddsubtime_disabled.png");
-            imageCollection1.Images.SetKeyName(92, "OR2746_Icons_EBStimelinetool_disabled.png");
-            imageCollection1.Images.SetKeyName(93, "OR2746_Icons_EBStimelinetool.png");
-            imageCollection1.Images.SetKeyName(94, "OR2746_Icons_EBSrowtimingtool.png");
-            imageCollection1.Images.SetKeyName(95, "OR2746_Icons_EBSrowtimingtool_disabled.png");
-            imageCollection1.Images.SetKeyName(96, "OR2746_Icons_EBSopeningpointtool.png");
-            imageCollection1.Images.SetKeyName(97, "OR2746_Icons_EBSopeningpointtool_disabled.png");
-            imageCollection1.Images.SetKeyName(98, "OR2746_Icons_Boretrack_disabled.png");
-            imageCollection1.Images.SetKeyName(99, "OR2746_Icons_Boretrack.png");
-            imageCollection1.Images.SetKeyName(100, "OR2746_Icons_Blastvolume.png");
-            imageCollection1.Images.SetKeyName(101, "OR2746_Icons_Blastvolume_disabled.png");
-            imageCollection1.Images.SetKeyName(102, "OR2746_Icons_Frontrow.png");
-            imageCollection1.Images.SetKeyName(103, "OR2746_Icons_Frontrow_disabled.png");
-            imageCollection1.Images.SetKeyName(104, "OR2746_Icons_Holemeasure.png");
-            imageCollection1.Images.SetKeyName(105, "OR2746_Icons_Holemeasure_disabled.png");
-            imageCollection1.Images.SetKeyName(106, "OR2746_Icons_Blastoptimizer.png");
-            imageCollection1.Images.SetKeyName(107, "OR2746_Icons_Blastoptimizer_disabled.png");
-            imageCollection1.Images.SetKeyName(108, "OR2746_Icons_Loggertool.png");
-            imageCollection1.Images.SetKeyName(109, "OR2746_Icons_Loggertool_disabled.png");
-            imageCollection1.Images.SetKeyName(110, "OR2746_Icons_Monitorpointtool.png");
-            imageCollection1.Images.SetKeyName(111, "OR2746_Icons_Monitorpointtool_disabled.png");
-            imageCollection1.Images.SetKeyName(112, "OR2746_Icons_Dippingpathtool.png");
-            imageCollection1.Images.SetKeyName(113, "OR2746_Icons_Dippingpathtool_disabled.png");
-            imageCollection1.Images.SetKeyName(114, "OR2746_Icons_Loadingpathtool.png");
-            imageCollection1.Images.SetKeyName(115, "OR2746_Icons_Loadingpathtool_disabled.png");
-            imageCollection1.Images.SetKeyName(116, "OR2746_Icons_Holegroup.png");
-            imageCollection1.Images.SetKeyName(117, "OR2746_Icons_Holegroup_disabled.png");
-            imageCollection1.Images.SetKeyName(118, "OR2746_Icons_Inholeloading_disabled.png");
-            imageCollection1.Images.SetKeyName(119, "OR2746_Icons_Inholeloading.png");
-            imageCollection1.Images.SetKeyName(120, "OR2746_Icons_Holetable.png");
-            imageCollection1.Images.SetKeyName(121, "OR2746_Icons_Holetable_disabled.png");
-            imageCollection1.Images.SetKeyName(122, "OR2746_Icons_Laserimport.png");
-            imageCollection1.Images.SetKeyName(123, "OR2746_Icons_Laserimport_disabled.png");
-            imageCollection1.Images.SetKeyName(124, "OR2746_Icons_Dippingtable_disabled.png");
-            imageCollection1.Images.SetKeyName(125, "OR2746_Icons_Dippingtable.png");
-            imageCollection1.Images.SetKeyName(126, "OR2746_Icons_Markout.png");
-            imageCollection1.Images.SetKeyName(127, "OR2746_Icons_Markout_disabled.png");
-            imageCollection1.Images.SetKeyName(128, "OR2746_Icons_Packrows.png");
-            imageCollection1.Images.SetKeyName(129, "OR2746_Icons_Packrows_disabled.png");
-            imageCollection1.Images.SetKeyName(130, "OR2746_Icons_Profile.png");
-            imageCollection1.Images.SetKeyName(131, "OR2746_Icons_Profile_disabled.png");
-            imageCollection1.Images.SetKeyName(132, "OR2746_Icons_Surfacemanager.png");
-            imageCollection1.Images.SetKeyName(133, "OR2746_Icons_Surfacemanager_disabled.png");
-            imageCollection1.Images.SetKeyName(134, "OR2746_Icons_Gradepegtool.png");
-            imageCollection1.Images.SetKeyName(135, "OR2746_Icons_Gradepegtool_disabled.png");
-            imageCollection1.Images.SetKeyName(136, "OR2746_Icons_Surveypointtool.png");
-            imageCollection1.Images.SetKeyName(137, "OR2746_Icons_Surveypointtool_disabled.png");
-            imageCollection1.Images.SetKeyName(138, "OR2746_Icons_Baselinetool.png");
-            imageCollection1.Images.SetKeyName(139, "OR2746_Icons_Baselinetool_disabled.png");
-            imageCollection1.Images.SetKeyName(140, "OR2746_Icons_Inholetimingtool.png");
-            imageCollection1.Images.SetKeyName(141, "OR2746_Icons_Inholetimingtool_disabled.png");
-            imageCollection1.Images.SetKeyName(142, "OR2746_Icons_Bullseye.png");
-            imageCollection1.Images.SetKeyName(143, "OR2746_Icons_Bullseye_disabled.png");
-            imageCollection1.Images.SetKeyName(144, "OR2746_Icons_Flythruview.png");
-            imageCollection1.Images.SetKeyName(145, "OR2746_Icons_Flythruview_disabled.png");
-            imageCollection1.Images.SetKeyName(146, "OR2746_Icons_North.png");
-            imageCollection1.Images.SetKeyName(147, "OR2746_Icons_North_disabled.png");
-            imageCollection1.Images.SetKeyName(148, "OR2746_Icons_Imagetool.png");
-            imageCollection1.Images.SetKeyName(149, "OR2746_Icons_Imagetool_disabled.png");
-            imageCollection1.Images.SetKeyName(150, "OR2746_Icons_Printplan_disabled.png");
-            imageCollection1.Images.SetKeyName(151, "OR2746_Icons_Printplan.png");
-            imageCollection1.Images.SetKeyName(152, "OR2746_Icons_Printreport.png");
-            imageCollection1.Images.SetKeyName(153, "OR2746_Icons_Printreport_disabled.png");
-            imageCollection1.Images.SetKeyName(154, "OR2746_Icons_Battertool.png");
-            imageCollection1.Images.SetKeyName(155, "OR2746_Icons_Battertool_disabled.png");
-            imageCollection1.Images.SetKeyName(156, "OR2746_Icons_Loadingrules.png");
-            imageCollection1.Images.SetKeyName(157, "OR2746_Icons_Loadingrules_disabled.png");
-            imageCollection1.Images.SetKeyName(158, "OR2746_Icons_Addproduct.png");
-            imageCollection1.Images.SetKeyName(159, "OR2746_Icons_Addproduct_disabled.png");
-            imageCollection1.Images.SetKeyName(160, "OR2746_Icons_Designdata.png");
-            imageCollection1.Images.SetKeyName(161, "OR2746_Icons_Designdata_disabled.png");
-            imageCollection1.Images.SetKeyName(162, "OR2746_Icons_Overviewmap.png");
-            imageCollection1.Images.SetKeyName(163, "OR2746_Icons_Overviewmap_disabled.png");
-            imageCollection1.Images.SetKeyName(164, "OR2746_Icons_Export.png");
-            imageCollection1.Images.SetKeyName(165, "OR2746_Icons_Export_disabled.png");
-            imageCollection1.Images.SetKeyName(166, "OR2746_Icons_Domains.png");
-            imageCollection1.Images.SetKeyName(167, "OR2746_Icons_Domains_disabled.png");
-            imageCollection1.Images.SetKeyName(168, "OR2746_Icons_Merge.png");
-            imageCollection1.Images.SetKeyName(169, "OR2746_Icons_Merge_disabled.png");
-            imageCollection1.Images.SetKeyName(170, "OR2746_Icons_Import.png");
-            imageCollection1.Images.SetKeyName(171, "OR2746_Icons_Import_disabled.png");
-            imageCollection1.Images.SetKeyName(172, "OR2746_Icons_Preferences.png");
-            imageCollection1.Images.SetKeyName(173, "OR2746_Icons_Preferences_disabled.png");
-            imageCollection1.Images.SetKeyName(174, "OR2746_Icons_Horizontalslice.png");
-            imageCollection1.Images.SetKeyName(175, "OR2746_Icons_Horizontalslice_disabled.png");
-            imageCollection1.Images.SetKeyName(176, "OR2746_Icons_Crosssectiontool.png");
-            imageCollection1.Images.SetKeyName(177, "OR2746_Icons_Crosssectiontool_disabled.png");
-            imageCollection1.Images.SetKeyName(178, "OR2746_Icons_Summaryblock.png");
-            imageCollection1.Images.SetKeyName(179, "OR2746_Icons_Summaryblock_disabled.png");
-            imageCollection1.Images.SetKeyName(180, "OR2746_Icons_Outcomes_disabled.png");
-            imageCollection1.Images.SetKeyName(181, "OR2746_Icons_Outcomes.png");
-            imageCollection1.Images.SetKeyName(182, "OR2746_Icons_Products.png");
-            imageCollection1.Images.SetKeyName(183, "OR2746_Icons_Products_disabled.png");
-            imageCollection1.Images.SetKeyName(184, "OR2746_Icons_Holedata.png");
-            imageCollection1.Images.SetKeyName(185, "OR2746_Icons_Holedata_disabled.png");
-            imageCollection1.Images.SetKeyName(186, "OR2746_Icons_Materialtypes.png");
-            imageCollection1.Images.SetKeyName(187, "OR2746_Icons_Materialtypes_disabled.png");
-            imageCollection1.Images.SetKeyName(188, "OR2746_Icons_Holetypes_disabled.png");
-            imageCollection1.Images.SetKeyName(189, "OR2746_Icons_Holetypes.png");
-            imageCollection1.Images.SetKeyName(190, "OR2746_Icons_Holestate.png");
-            imageCollection1.Images.SetKeyName(191, "OR2746_Icons_Holestate_disabled.png");
-            imageCollection1.Images.SetKeyName(192, "OR2746_Icons_Firstmovement.png");
-            imageCollection1.Images.SetKeyName(193, "OR2746_Icons_Firstmovement_disabled.png");
-            imageCollection1.Images.SetKeyName(194, "OR2746_Icons_Angleofinitiation.png");
-            imageCollection1.Images.SetKeyName(195, "OR2746_Icons_Angleofinitiation_disabled.png");
-            imageCollection1.Images.SetKeyName(196, "OR2746_Icons_Quantities.png");
-            imageCollection1.Images.SetKeyName(197, "OR2746_Icons_Quantities_disabled.png");
-            imageCollection1.Images.SetKeyName(198, "OR2746_Icons_Loggers.png");
-            imageCollection1.Images.SetKeyName(199, "OR2746_Icons_Loggers_disabled.png");
-            imageCollection1.Images.SetKeyName(200, "OR2746_Icons_Fieldreport.png");
-            imageCollection1.Images.SetKeyName(201, "OR2746_Icons_Fieldreport_disabled.png");
-            imageCollection1.Images.SetKeyName(202, "OR2746_Icons_Visualise_disabled.png");
-            imageCollection1.Images.SetKeyName(203, "OR2746_Icons_Visualise.png");
-            imageCollection1.Images.SetKeyName(204, "OR2746_Icons_Timeenvelope_disabled.png");
-            imageCollection1.Images.SetKeyName(205, "OR2746_Icons_Timeenvelope.png");
-            imageCollection1.Images.SetKeyName(206, "OR2746_Icons_Vibrationmodel.png");
-            imageCollection1.Images.SetKeyName(207, "OR2746_Icons_Vibrationmodel_disabled.png");
-            imageCollection1.Images.SetKeyName(208, "OR2746_Icons_Vibrationserver_disabled.png");
-            imageCollection1.Images.SetKeyName(209, "OR2746_Icons_Vibrationserver.png");
-            imageCollection1.Images.SetKeyName(210, "OR2746_Icons_LoadingView_disabled.png");
-            imageCollection1.Images.SetKeyName(211, "OR2746_Icons_LoadingView.png");
-            imageCollection1.Images.SetKeyName(212, "OR2746_Icons_Burdonrelief_disabled.png");
-            imageCollection1.Images.SetKeyName(213, "OR2746_Icons_Viewmanager.png");
-            imageCollection1.Images.SetKeyName(214, "OR2746_Icons_Viewmanager_disabled.png");
-            imageCollection1.Images.SetKeyName(215, "OR2746_Icons_Burdonrelief.png");
-            imageCollection1.Images.SetKeyName(216, "OR2746_Icons_Grid.png");
-            imageCollection1.Images.SetKeyName(217, "OR2746_Icons_Grid_disabled.png");
-            imageCollection1.Images.SetKeyName(218, "OR2746_Icons_Edit_Selected_disabled.png");
-            imageCollection1.Images.SetKeyName(219, "OR2746_Icons_Edit_Selected.png");
-            imageCollection1.Images.SetKeyName(220, "OR2746_Icons_STR_Import_disabled.png");
-            imageCollection1.Images.SetKeyName(221, "OR2746_Icons_STR_Import.png");
-            imageCollection1.Images.SetKeyName(222, "OR2746_Icons_SEG_Import_disabled.png");
-            imageCollection1.Images.SetKeyName(223, "OR2746_Icons_SEG_Import.png");
-            imageCollection1.Images.SetKeyName(224, "OR2746_Icons_BML_Import_disabled.png");
-            imageCollection1.Images.SetKeyName(225, "OR2746_Icons_BML_Import.png");
-            imageCollection1.Images.SetKeyName(226, "OR2746_Icons_BML_Export_disabled.png");
-            imageCollection1.Images.SetKeyName(227, "OR2746_Icons_BML_Export.png");
-            imageCollection1.Images.SetKeyName(228, "OR2746_Icons_TXT_Import_disabled.png");
-            imageCollection1.Images.SetKeyName(229, "OR2746_Icons_TXT_Import.png");
-            imageCollection1.Images.SetKeyName(230, "OR2746_Icons_TXT_Export_disabled.png");
-            imageCollection1.Images.SetKeyName(231, "OR2746_Icons_TXT_Export.png");
-            imageCollection1.Images.SetKeyName(232, "OR2746_Icons_DXF_Import_disabled.png");
-            imageCollection1.Images.SetKeyName(233, "OR2746_Icons_DXF_Import.png");
-            imageCollection1.Images.SetKeyName(234, "OR2746_Icons_DXF_Export_disabled.png");
-            imageCollection1.Images.SetKeyName(235, "OR2746_Icons_DXF_Export.png");
-            imageCollection1.Images.SetKeyName(236, "OR2746_Icons_Axes_disabled.png");
-            imageCollection1.Images.SetKeyName(237, "OR2746_Icons_Axes.png");
-            imageCollection1.Images.SetKeyName(238, "OR2746_Icons_Print_Preview_disabled.png");
-            imageCollection1.Images.SetKeyName(239, "OR2746_Icons_Print_Preview.png");
-            imageCollection1.Images.SetKeyName(240, "OR2746_Icons_VisibilityManager.png");
-            imageCollection1.Images.SetKeyName(241, "OR2746_Icons_VisibilityManager_disabled.png");
-            imageCollection1.Images.SetKeyName(242, "OR2746_Icons_Dollarsign_disabled.png");
-            imageCollection1.Images.SetKeyName(243, "OR2746_Icons_Dollarsign.png");
-            imageCollection1.Images.SetKeyName(244, "OR2746_Icons_EBSlogger_v2.png");
-            imageCollection1.Images.SetKeyName(245, "OR2746_Icons_EBSlogger_v2_disabled.png");
-            imageCollection1.Images.SetKeyName(246, "MarkoutToolIcon.png");
-            imageCollection1.Images.SetKeyName(247, "ExceptionView.png");
-            imageCollection1.Images.SetKeyName(248, "OR2746_Icons_Textbigger.png");
-            imageCollection1.Images.SetKeyName(249, "OR2746_Icons_Textsmaller.png");
-            imageCollection1.Images.SetKeyName(250, "OR2746_Icons_Textbigger_disabled.png");
-            imageCollection1.Images.SetKeyName(251, "OR2746_Icons_Textsmaller_disabled.png");
-            imageCollection1.Images.SetKeyName(252, "OR3471_Icons_Blast_Properties_disabled.png");
-            imageCollection1.Images.SetKeyName(253, "OR3471_Icons_Blast_Properties.png");
-            imageCollection1.Images.SetKeyName(254, "OR3471_Icons_Markout_Overview_disabled.png");
-            imageCollection1.Images.SetKeyName(255, "OR3471_Icons_Markout_Overview.png");
-            imageCollection1.Images.SetKeyName(256, "OR3471_Icons_Exceptions_View_disabled.png");
-            imageCollection1.Images.SetKeyName(257, "OR3471_Icons_Exceptions_View.png");
-            imageCollection1.Images.SetKeyName(258, "OR3471_Icons_Edit_Visual_Style_disabled.png");
-            imageCollection1.Images.SetKeyName(259, "OR3471_Icons_Edit_Visual_Style.png");
-            imageCollection1.Images.SetKeyName(260, "OR3471_Icons_Export_Quantities_disabled.png");
-            imageCollection1.Images.SetKeyName(261, "OR3471_Icons_Export_Quantities.png");
-            imageCollection1.Images.SetKeyName(262, "OR3555_Row_Check_22x22_disabled.png");
-            imageCollection1.Images.SetKeyName(263, "OR3555_Row_Check_22x22.png");
-            imageCollection1.Images.SetKeyName(264, "OR2746_Icons_Crosssectiontool_disabled.png");
-            imageCollection1.Images.SetKeyName(265, "OR2746_Icons_Crosssectiontool.png");
-            imageCollection1.Images.SetKeyName(266, "OR3934_22x22_CutTool.png");
-            imageCollection1.Images.SetKeyName(267, "OR3934_22x22_CutTool_disabled.png");
-            imageCollection1.Images.SetKeyName(268, "OR3934_22x22_FirstMovementDecrease.png");
-            imageCollection1.Images.SetKeyName(269, "OR3934_22x22_FirstMovementDecrease_disabled.png");
-            imageCollection1.Images.SetKeyName(270, "OR3934_22x22_FirstMovementIncrease.png");
-            imageCollection1.Images.SetKeyName(271, "OR3934_22x22_FirstMovementIncrease_disabled.png");
-            imageCollection1.Images.SetKeyName(272, "OR3934_22x22_HarnessTool.png");
-            imageCollection1.Images.SetKeyName(273, "OR3934_22x22_HarnessTool_disabled.png");
-            imageCollection1.Images.SetKeyName(274, "OR3934_22x22_HoleLayoutTool.png");
-            imageCollection1.Images.SetKeyName(275, "OR3934_22x22_HoleLayoutTool_disabled.png");
-            imageCollection1.Images.SetKeyName(276, "OR3934_22x22_InHoleeDevTool.png");
-            imageCollection1.Images.SetKeyName(277, "OR3934_22x22_InHoleeDevTool_disabled.png");
-            imageCollection1.Images.SetKeyName(278, "OR3934_22x22_LinkCommonNumbers.png");
-            imageCollection1.Images.SetKeyName(279, "OR3934_22x22_LinkCommonNumbers_disabled.png");
-            imageCollection1.Images.SetKeyName(280, "OR3934_22x22_ProfilePolygon.png");
-            imageCollection1.Images.SetKeyName(281, "OR3934_22x22_ProfilePolygon_disabled.png");
-            imageCollection1.Images.SetKeyName(282, "OR3934_22x22_ProfileRadiusTool.png");
-            imageCollection1.Images.SetKeyName(283, "OR3934_22x22_ProfileRadiusTool_disabled.png");
-            imageCollection1.Images.SetKeyName(284, "OR3934_22x22_ProfileTool.png");
-            imageCollection1.Images.SetKeyName(285, "OR3934_22x22_ProfileTool_disabled.png");
-            imageCollection1.Images.SetKeyName(286, "OR3934_22x22_ReverseView.png");
-            imageCollection1.Images.SetKeyName(287, "OR3934_22x22_ReverseView_disabled.png");
-            imageCollection1.Images.SetKeyName(288, "OR3934_22x22_SnaptoGrid.png");
-            imageCollection1.Images.SetKeyName(289, "OR3934_22x22_SnaptoGrid_disabled.png");
-            imageCollection1.Images.SetKeyName(290, "OR3934_22x22_VoidCalc.png");
-            imageCollection1.Images.SetKeyName(291, "OR3934_22x22_VoidCalc_disabled.png");
-            imageCollection1.Images.SetKeyName(292, "BreakoutVisualise_icon22.png");
-            imageCollection1.Images.SetKeyName(293, "BreakoutVisualise_icon22_disabled.png");
-            imageCollection1.Images.SetKeyName(294, "games-config-background.png");
-            imageCollection1.Images.SetKeyName(295, "CostSchema_icon22.png");
-            imageCollection1.Images.SetKeyName(296, "CostSchema_icon22_disabled.png");
-            imageCollection1.Images.SetKeyName(297, "PerformIndicator_icon22.png");
-            imageCollection1.Images.SetKeyName(298, "PerformIndicator_icon22_disabled.png");
-            imageCollection1.Images.SetKeyName(299, "ProjectCosts_icon22.png");
-            imageCollection1.Images.SetKeyName(300, "ProjectCosts_icon22_disabled.png");
-            imageCollection1.Images.SetKeyName(301, "OR2746_icons_Hole.png");
-            imageCollection1.Images.SetKeyName(302, "OR2746_icons_Hole_disabled.png");
-            imageCollection1.Images.SetKeyName(303, "VCRRecord.png");
-            imageCollection1.Images.SetKeyName(304, "VCRRecord_disabled.png");
-            imageCollection1.Images.SetKeyName(305, "VCRStop.png");
-            imageCollection1.Images.SetKeyName(306, "VCRStop_disabled.png");
-            imageCollection1.Images.SetKeyName(307, "icon_grid_back.png");
-            imageCollection1.Images.SetKeyName(308, "icon_arch_stepped_grey.png");
-            imageCollection1.Images.SetKeyName(309, "endplanewindow22x22.png");
-            imageCollection1.Images.SetKeyName(310, "endplanewindowgrey22x22.png");
-            imageCollection1.Images.SetKeyName(311, "icon_grid_front_thin.png");
-            imageCollection1.Images.SetKeyName(312, "icon_grid_front_thin_grey.png");
-            imageCollection1.Images.SetKeyName(313, "icon_arch_stepped.png");
-            imageCollection1.Images.SetKeyName(314, "icon_grid_back_grey.png");
-            imageCollection1.Images.SetKeyName(315, "as_drilled_new_22px.png");
-            imageCollection1.Images.SetKeyName(316, "as_drilled_22px_grey.png");
-            resources.ApplyResources(mnuFilePrintPreview, "mnuFilePrintPreview");
-            mnuFilePrintPreview.CategoryGuid = new Guid("f88205d0-0d2d-4c3a-ba46-c8adce332118");
-            mnuFilePrintPreview.Enabled = false;
-            mnuFilePrintPreview.Id = 13;
-            mnuFilePrintPreview.ImageOptions.DisabledImageIndex = 238;
-            mnuFilePrintPreview.ImageOptions.ImageIndex = (int)resources.GetObject("mnuFilePrintPreview.ImageOptions.ImageIndex");
-            mnuFilePrintPreview.Name = "mnuFilePrintPreview";
-            mnuFilePrintPreview.Visibility = BarItemVisibility.Never;
-            resources.ApplyResources(mnuFileProperties, "mnuFileProperties");
-            mnuFileProperties.CategoryGuid = new Guid("f88205d0-0d2d-4c3a-ba46-c8adce332118");
-            mnuFileProperties.Id = 15;
-            mnuFileProperties.Name = "mnuFileProperties";
-            resources.ApplyResources(barButtonItem1, "barButtonItem1");
-            barButtonItem1.Id = 67;
-            barButtonItem1.Name = "barButtonItem1";
-            resources.ApplyResources(mnuLoadingRules, "mnuLoadingRules");
-            mnuLoadingRules.Id = 68;
-            mnuLoadingRules.Name = "mnuLoadingRules";
-            mnuLoadingRules.ItemClick += mnuLoadingRules_ItemClick;
-            resources.ApplyResources(mnuLayerTool, "mnuLayerTool");
-            mnuLayerTool.CategoryGuid = new Guid("aafebc16-5a03-43eb-9950-56fcf90bc5de");
-            mnuLayerTool.Id = 100;
-            mnuLayerTool.ImageOptions.DisabledImageIndex = 167;
-            mnuLayerTool.ImageOptions.ImageIndex = (int)resources.GetObject("mnuLayerTool.ImageOptions.ImageIndex");
-            mnuLayerTool.Name = "mnuLayerTool";
-            mnuLayerTool.Visibility = BarItemVisibility.Never;
-            resources.ApplyResources(mnuTableView, "mnuTableView");
-            mnuTableView.CategoryGuid = new Guid("d170e1af-4238-489e-84c4-4527405a949e");
-            mnuTableView.Id = 121;
-            mnuTableView.ImageOptions.DisabledImageIndex = 121;
-            mnuTableView.ImageOptions.ImageIndex = (int)resources.GetObject("mnuTableView.ImageOptions.ImageIndex");
-            mnuTableView.Name = "mnuTableView";
-            mnuTableView.ItemClick += mnuTableView_ItemClick;
-            resources.ApplyResources(mnuViewCustomHoleData, "mnuViewCustomHoleData");
-            mnuViewCustomHoleData.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewCustomHoleData.Id = 144;
-            mnuViewCustomHoleData.Name = "mnuViewCustomHoleData";
-            resources.ApplyResources(mnuEditSelectReverseOrder, "mnuEditSelectReverseOrder");
-            mnuEditSelectReverseOrder.CategoryGuid = new Guid("fb02598f-bf06-45b4-9b78-4ec9e0722226");
-            mnuEditSelectReverseOrder.Id = 168;
-            mnuEditSelectReverseOrder.Name = "mnuEditSelectReverseOrder";
-            resources.ApplyResources(mnuViewBlastView, "mnuViewBlastView");
-            mnuViewBlastView.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewBlastView.Id = 179;
-            mnuViewBlastView.Name = "mnuViewBlastView";
-            resources.ApplyResources(mnuViewZoomAll, "mnuViewZoomAll");
-            mnuViewZoomAll.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewZoomAll.Id = 180;
-            mnuViewZoomAll.Name = "mnuViewZoomAll";
-            mnuViewZoomAll.Visibility = BarItemVisibility.Never;
-            mnuViewZoomAll.ItemClick += mnuViewZoomAll_ItemClick;
-            resources.ApplyResources(mnuViewHoleIkonID, "mnuViewHoleIkonID");
-            mnuViewHoleIkonID.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleIkonID.Id = 190;
-            mnuViewHoleIkonID.Name = "mnuViewHoleIkonID";
-            mnuViewHoleIkonID.Visibility = BarItemVisibility.Never;
-            resources.ApplyResources(mnuViewHoleDiameter, "mnuViewHoleDiameter");
-            mnuViewHoleDiameter.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleDiameter.Id = 192;
-            mnuViewHoleDiameter.Name = "mnuViewHoleDiameter";
-            resources.ApplyResources(mnuViewHoleDepth, "mnuViewHoleDepth");
-            mnuViewHoleDepth.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleDepth.Id = 193;
-            mnuViewHoleDepth.Name = "mnuViewHoleDepth";
-            resources.ApplyResources(mnuViewTimingSurface, "mnuViewTimingSurface");
-            mnuViewTimingSurface.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewTimingSurface.Id = 195;
-            mnuViewTimingSurface.Name = "mnuViewTimingSurface";
-            resources.ApplyResources(mnuViewTimingInhole, "mnuViewTimingInhole");
-            mnuViewTimingInhole.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewTimingInhole.Id = 196;
-            mnuViewTimingInhole.Name = "mnuViewTimingInhole";
-            resources.ApplyResources(mnuViewHoleTrack, "mnuViewHoleTrack");
-            mnuViewHoleTrack.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleTrack.Id = 253;
-            mnuViewHoleTrack.Name = "mnuViewHoleTrack";
-            resources.ApplyResources(mnuViewTimingDelay, "mnuViewTimingDelay");
-            mnuViewTimingDelay.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewTimingDelay.Id = 255;
-            mnuViewTimingDelay.Name = "mnuViewTimingDelay";
-            resources.ApplyResources(mnuViewTimingSequence, "mnuViewTimingSequence");
-            mnuViewTimingSequence.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewTimingSequence.Id = 256;
-            mnuViewTimingSequence.Name = "mnuViewTimingSequence";
-            resources.ApplyResources(mnuToolsHolesCreatePointsAtGrade, "mnuToolsHolesCreatePointsAtGrade");
-            mnuToolsHolesCreatePointsAtGrade.CategoryGuid = new Guid("f3e72eda-c8de-4225-aa61-896995fe94f6");
-            mnuToolsHolesCreatePointsAtGrade.Id = 267;
-            mnuToolsHolesCreatePointsAtGrade.Name = "mnuToolsHolesCreatePointsAtGrade";
-            resources.ApplyResources(mnuToolsRowsCreateRow, "mnuToolsRowsCreateRow");
-            mnuToolsRowsCreateRow.CategoryGuid = new Guid("f3e72eda-c8de-4225-aa61-896995fe94f6");
-            mnuToolsRowsCreateRow.Id = 279;
-            mnuToolsRowsCreateRow.Name = "mnuToolsRowsCreateRow";
-            resources.ApplyResources(mnuToolsRowsAddHolesToRow, "mnuToolsRowsAddHolesToRow");
-            mnuToolsRowsAddHolesToRow.CategoryGuid = new Guid("f3e72eda-c8de-4225-aa61-896995fe94f6");
-            mnuToolsRowsAddHolesToRow.Id = 280;
-            mnuToolsRowsAddHolesToRow.Name = "mnuToolsRowsAddHolesToRow";
-            resources.ApplyResources(barSubItem1, "barSubItem1");
-            barSubItem1.Id = 296;
-            barSubItem1.Name = "barSubItem1";
-            resources.ApplyResources(barButtonItem2, "barButtonItem2");
-            barButtonItem2.Id = 297;
-            barButtonItem2.Name = "barButtonItem2";
-            resources.ApplyResources(mnuViewZoomIn, "mnuViewZoomIn");
-            mnuViewZoomIn.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewZoomIn.Id = 303;
-            mnuViewZoomIn.Name = "mnuViewZoomIn";
-            mnuViewZoomIn.ItemClick += mnuViewZoomIn_ItemClick;
-            resources.ApplyResources(mnuViewZoomOut, "mnuViewZoomOut");
-            mnuViewZoomOut.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewZoomOut.Id = 304;
-            mnuViewZoomOut.Name = "mnuViewZoomOut";
-            mnuViewZoomOut.ItemClick += mnuViewZoomOut_ItemClick;
-            resources.ApplyResources(mnuViewUndoZoom, "mnuViewUndoZoom");
-            mnuViewUndoZoom.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewUndoZoom.Id = 305;
-            mnuViewUndoZoom.Name = "mnuViewUndoZoom";
-            mnuViewUndoZoom.ItemClick += mnuViewUndoZoom_ItemClick;
-            resources.ApplyResources(mnuViewPlanView, "mnuViewPlanView");
-            mnuViewPlanView.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewPlanView.Id = 306;
-            mnuViewPlanView.Name = "mnuViewPlanView";
-            mnuViewPlanView.ItemClick += mnuViewPlanView_ItemClick;
-            resources.ApplyResources(mnuViewResetOrientation, "mnuViewResetOrientation");
-            mnuViewResetOrientation.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewResetOrientation.Id = 307;
-            mnuViewResetOrientation.Name = "mnuViewResetOrientation";
-            mnuViewResetOrientation.ItemClick += mnuViewResetOrientation_ItemClick;
-            resources.ApplyResources(mnuISPaletteAddProduct, "mnuISPaletteAddProduct");
-            mnuISPaletteAddProduct.CategoryGuid = new Guid("4c80b589-d2fb-4ac6-abb0-244ef0338da2");
-            mnuISPaletteAddProduct.Id = 313;
-            mnuISPaletteAddProduct.ImageOptions.Image =
-                (System.Drawing.Image)resources.GetObject("mnuISPaletteAddProduct.ImageOptions.Image");
-            mnuISPaletteAddProduct.Name = "mnuISPaletteAddProduct";
-            mnuISPaletteAddProduct.PaintStyle = BarItemPaintStyle.CaptionGlyph;
-            resources.ApplyResources(barPopupISPaletteSelect, "barPopupISPaletteSelect");
-            barPopupISPaletteSelect.CategoryGuid = new Guid("4c80b589-d2fb-4ac6-abb0-244ef0338da2");
-            barPopupISPaletteSelect.Id = 314;
-            barPopupISPaletteSelect.Name = "barPopupISPaletteSelect";
-            resources.ApplyResources(barPopupISPaletteClear, "barPopupISPaletteClear");
-            barPopupISPaletteClear.CategoryGuid = new Guid("4c80b589-d2fb-4ac6-abb0-244ef0338da2");
-            barPopupISPaletteClear.Id = 315;
-            barPopupISPaletteClear.Name = "barPopupISPaletteClear";
-            resources.ApplyResources(mnuEVToolsImages, "mnuEVToolsImages");
-            mnuEVToolsImages.CategoryGuid = new Guid("aafebc16-5a03-43eb-9950-56fcf90bc5de");
-            mnuEVToolsImages.Id = 318;
-            mnuEVToolsImages.ImageOptions.DisabledImageIndex = 149;
-            mnuEVToolsImages.ImageOptions.ImageIndex = (int)resources.GetObject("mnuEVToolsImages.ImageOptions.ImageIndex");
-            mnuEVToolsImages.Name = "mnuEVToolsImages";
-            mnuEVToolsImages.Visibility = BarItemVisibility.Never;
-            resources.ApplyResources(mnuEditDesignData, "mnuEditDesignData");
-            mnuEditDesignData.CategoryGuid = new Guid("fb02598f-bf06-45b4-9b78-4ec9e0722226");
-            mnuEditDesignData.Id = 320;
-            mnuEditDesignData.ImageOptions.DisabledImageIndex = 161;
-            mnuEditDesignData.ImageOptions.ImageIndex = (int)resources.GetObject("mnuEditDesignData.ImageOptions.ImageIndex");
-            mnuEditDesignData.Name = "mnuEditDesignData";
-            resources.ApplyResources(mnuViewHoleAngle, "mnuViewHoleAngle");
-            mnuViewHoleAngle.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleAngle.Id = 326;
-            mnuViewHoleAngle.Name = "mnuViewHoleAngle";
-            resources.ApplyResources(mnuViewHoleLabels, "mnuViewHoleLabels");
-            mnuViewHoleLabels.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleLabels.Id = 327;
-            mnuViewHoleLabels.Name = "mnuViewHoleLabels";
-            resources.ApplyResources(mnuViewHoleExplosives, "mnuViewHoleExplosives");
-            mnuViewHoleExplosives.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleExplosives.Id = 329;
-            mnuViewHoleExplosives.Name = "mnuViewHoleExplosives";
-            resources.ApplyResources(mnuViewDeckSequence, "mnuViewDeckSequence");
-            mnuViewDeckSequence.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewDeckSequence.Id = 338;
-            mnuViewDeckSequence.Name = "mnuViewDeckSequence";
-            resources.ApplyResources(mnuViewExplosivesPerDeck, "mnuViewExplosivesPerDeck");
-            mnuViewExplosivesPerDeck.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewExplosivesPerDeck.Id = 339;
-            mnuViewExplosivesPerDeck.Name = "mnuViewExplosivesPerDeck";
-            resources.ApplyResources(barProgressBar, "barProgressBar");
-            barProgressBar.CategoryGuid = new Guid("0dcf7878-43ea-46a7-bfa6-d79a78f53b22");
-            barProgressBar.Edit = repositoryItemProgressBar3;
-            barProgressBar.Id = 340;
-            barProgressBar.Name = "barProgressBar";
-            repositoryItemProgressBar3.Name = "repositoryItemProgressBar3";
-            repositoryItemProgressBar3.ShowTitle = true;
-            resources.ApplyResources(mnuViewHoleCollar, "mnuViewHoleCollar");
-            mnuViewHoleCollar.CategoryGuid = new Guid("634bdd7d-4d23-47e2-88e5-082109c6fcfa");
-            mnuViewHoleCollar.Id = 344;
+        // The open project and its current blast.
+        SPTProject _Project;
+        SPTBlast _Blast;
+        readonly UserInterfacePrefsMgr _UIPrefs;
+        // The status text that timerStatusMessage clears when it runs out.
+        string _StatusMessage;
+
+        public frmSPTMainForm()
+        {
+            InitializeComponent();
+            _UIPrefs = new UserInterfacePrefsMgr(this);
+            // Escape reaches frmMainForm_KeyDown whichever control has the focus.
+            KeyPreview = true;
+            // Help > Contents opens the help file that ships beside the program.
+            helpProviderMain.HelpNamespace = Path.Combine(UpdateHelper.ProgramFolder, "ShotPlusT.chm");
         }
+
+        /// <summary>Shows a message in the status bar for timerStatusMessage's interval.</summary>
+        void ShowStatusMessage(string message)
+        {
+            _StatusMessage = message;
+            SetStatusText(message);
+            timerStatusMessage.Stop();
+            timerStatusMessage.Start();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>Reads every blast of the project that is not read yet.</summary>
+        void ReadAllBlasts()
+        {
+            _Project?.ReadAllBlasts();
+        }
+
+        /// <summary>Saves the blasts of the open project to its file.</summary>
+        void SaveBlasts()
+        {
+            _Project?.SaveBlasts();
+        }
+
+        #region INotifyObserver, IProgressStatusControl, ISPTProjectMessageHandler
+
+        public void Notify(object sender, string message)
+        {
+            SetStatusText(message);
+            ShowNotification(message);
+        }
+
+        public void SetProgress(int percent)
+        {
+            barProgressBar.EditValue = Math.Max(0, Math.Min(100, percent));
+        }
+
+        public void SetStatusText(string text)
+        {
+            barStatusLabel.Caption = text;
+        }
+
+        public void OnUpdateProductsMsg(bool silent, bool showQuestion)
+        {
+            // The project asks while it is being opened: check once the form holds it.
+            BeginInvoke(new Action(() => OnUpdateProductsMsgHandler(silent, showQuestion)));
+        }
+
+        #endregion
     }
 }

@@ -6,7 +6,7 @@ namespace Galmevo.ShotPlusT
 
     public partial class frmSPTMainForm
     {
-        void InitializeComponentPart4()
+        void InitializeCloudHelpMenusStatusBar()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSPTMainForm));
             resources.ApplyResources(mnuToolsHolesUseRomanNumerals, "mnuToolsHolesUseRomanNumerals");

@@ -10,7 +10,7 @@ namespace Galmevo.ShotPlusT
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeViewToolsMenus()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSPTMainForm));
             resources.ApplyResources(mnuViewLayerManager, "mnuViewLayerManager");

@@ -2,7 +2,7 @@ namespace Galmevo.ShotPlusT
 {
     public partial class frmSPTMainForm : DevExpress.XtraEditors.XtraForm, System.ComponentModel.ISynchronizeInvoke,Calnoza.WinForms.INotifyObserver,Galmevo.SPTunnels.Classes.ISPTProjectMessageHandler,Calnoza.WinForms.IProgressStatusControl
     {
-        private void InitializeComponentPart5()
+        private void InitializeToolbarsDocking()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSPTMainForm));
             this.barButtonTargetRadius.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTargetRadius_ItemClick);

@@ -21,7 +21,7 @@ namespace Galmevo.ShotPlusT
     public partial class frmSPTMainForm : DevExpress.XtraEditors.XtraForm, ISynchronizeInvoke, INotifyObserver, Galmevo.SPTunnels.Classes.ISPTProjectMessageHandler, IProgressStatusControl
     {
 
-        private void InitializeComponentPart7()
+        private void InitializeEditorsControlsForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSPTMainForm));
             this.mnuViewHoleCollar.Name = "mnuViewHoleCollar";

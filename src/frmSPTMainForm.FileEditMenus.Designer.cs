@@ -4,7 +4,7 @@ namespace Galmevo.ShotPlusT {
 
 
     public partial class frmSPTMainForm {
-        void InitializeComponentPart2() {
+        void InitializeFileEditMenus() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSPTMainForm));
 
             this.mnuEditUndo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuEditUndo_ItemClick);

@@ -253,7 +253,7 @@ namespace Galmevo.ShotPlusT
             this.ucHoleColourLegend1.FontSize = 0;
             resources.ApplyResources(this.ucHoleColourLegend1, "ucHoleColourLegend1");
             this.ucHoleColourLegend1.Name = "ucHoleColourLegend1";
-            ((Galmevo.WinForms.ucFloating)(this.ucHoleColourLegend1)).Opacity = 255;
+            this.ucHoleColourLegend1.Opacity = 255;
             this.ucHoleColourLegend1.ToolManager = null;
             this.timerStatusMessage.Interval = 5000;
             this.timerStatusMessage.Tick += new EventHandler(this.timerStatusMessage_Tick);

@@ -635,7 +635,7 @@ namespace Galmevo.ShotPlusT
             resources.ApplyResources(mnuStatusTextLeft, "mnuStatusTextLeft");
             mnuStatusTextLeft.CategoryGuid = new Guid("0DCF7878-43EA-46A7-BFA6-D79A78F53B22");
             mnuStatusTextLeft.Edit = repositoryItemSpinEdit5;
-            mnuStatusTextLeft.EditValue = (short)MAX_RECENT_FILES;
+            mnuStatusTextLeft.EditValue = (short)10;
             mnuStatusTextLeft.Id = 456;
             mnuStatusTextLeft.Name = "mnuStatusTextLeft";
             // 
@@ -664,7 +664,7 @@ namespace Galmevo.ShotPlusT
             resources.ApplyResources(mnuStatusTextRight, "mnuStatusTextRight");
             mnuStatusTextRight.CategoryGuid = new Guid("0DCF7878-43EA-46A7-BFA6-D79A78F53B22");
             mnuStatusTextRight.Edit = repositoryItemSpinEdit6;
-            mnuStatusTextRight.EditValue = (short)MAX_RECENT_FILES;
+            mnuStatusTextRight.EditValue = (short)10;
             mnuStatusTextRight.Id = 457;
             mnuStatusTextRight.Name = "mnuStatusTextRight";
             // 
@@ -720,7 +720,7 @@ namespace Galmevo.ShotPlusT
             65536});
             repositoryItemSpinEdit4.Mask.EditMask = resources.GetString("repositoryItemSpinEdit4.Mask.EditMask");
             repositoryItemSpinEdit4.MaxValue = new decimal(new int[] {
-            MAX_RECENT_FILES,
+            10,
             0,
             0,
             0});

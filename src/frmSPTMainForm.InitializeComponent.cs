@@ -537,7 +537,7 @@ namespace Galmevo.ShotPlusT
             resources.ApplyResources(mnuFileSave, "mnuFileSave");
             mnuFileSave.CategoryGuid = new Guid("f88205d0-0d2d-4c3a-ba46-c8adce332118");
             mnuFileSave.Enabled = false;
-            mnuFileSave.Id = MAX_RECENT_FILES;
+            mnuFileSave.Id = 10;
             mnuFileSave.ImageOptions.DisabledImageIndex = 6;
             mnuFileSave.ImageOptions.ImageIndex = (int)resources.GetObject("mnuFileSave.ImageOptions.ImageIndex");
             mnuFileSave.ItemShortcut = new DevExpress.XtraBars.BarShortcut(Keys.S | Keys.Control);

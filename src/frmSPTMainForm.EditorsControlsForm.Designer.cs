@@ -5,16 +5,12 @@ namespace Galmevo.ShotPlusT
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using Calnoza.WinForms;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Docking;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
-    using DevExpress.XtraGrid;
-    using DevExpress.XtraPrinting.Drawing;
-    using DevExpress.XtraReports.UserDesigner;
     using Galmevo.EVLibrary;
     using Galmevo.WinForms;
 

@@ -2,7 +2,6 @@ using Adapa.WinForms;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors;
 
 namespace Galmevo.ShotPlusT.Forms

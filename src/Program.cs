@@ -52,9 +52,9 @@ namespace Galmevo.ShotPlusT
             {
                 Launch(args);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                MessageBoxEnh.Show(ex2.ToString(), Calnoza.WinForms.Properties.StrResources.stUnhandledException);
+                MessageBoxEnh.Show(ex.ToString(), Calnoza.WinForms.Properties.StrResources.stUnhandledException);
             }
         }
 

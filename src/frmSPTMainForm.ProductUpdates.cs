@@ -200,9 +200,9 @@ namespace Galmevo.ShotPlusT
                         // service is reachable. Otherwise the flow ends with a warning.
                         if (!CountrySupport.CachedDataExists())
                         {
-                            bool loggedin = await CosmosAuthenticator.Instance.CosmosReachable();
+                            bool cosmosReachable = await CosmosAuthenticator.Instance.CosmosReachable();
 
-                            if (loggedin)
+                            if (cosmosReachable)
                             {
                                 if (!frmPickCountrySite.Execute(this, _Blast))
                                 {

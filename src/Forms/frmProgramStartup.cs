@@ -150,7 +150,7 @@ namespace Galmevo.ShotPlusT.Forms
         //-----------------------------------------------------------------------
         private void listBoxFiles_DrawItem(object sender, DevExpress.XtraEditors.ListBoxDrawItemEventArgs e)
         {
-            string sFileName = string.Copy(_MRUData[e.Index]);
+            string sFileName = _MRUData[e.Index];
             e.Appearance.DrawBackground(e.Cache, e.Bounds);
             // PathEllipsis shortens a long path in the middle so the file name stays visible.
             TextRenderer.DrawText(e.Graphics, sFileName, e.Appearance.Font, e.Bounds, e.Appearance.ForeColor, e.Appearance.BackColor, TextFormatFlags.PathEllipsis);
